@@ -4,7 +4,7 @@ using Homeworld2.HOD;
 using Homeworld2.HOD.Material;
 using Homeworld2.Filenames;
 using Homeworld2.MAD;
-using D3DHelpers;
+using D3DHelper;
 using AlvoVex.My;
 using System;
 using System.Drawing;

@@ -14,26 +14,9 @@ using GenericMesh;
 
 namespace AlvoVex
 {
-    [global::Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
     sealed partial class HODEditorA : Form
     {
         D3DManager m_D3DManager { get; set; }
-        internal OpenFileDialog OpenTextureFileDialog { get; set; }
-        internal SaveFileDialog SaveTextureFileDialog { get; set; }
-        internal TabControl tabMain { get; set; }
-        internal CheckedListBox cstStarFields { get; set; }
-        internal Button cmdStarFieldsRemove { get; set; }
-        internal DataGridView dgvStarfields { get; set; }
-        internal Button cmdStarFieldsRemoveStar { get; set; }
-        internal Button cmdStarFieldsAddStar { get; set; }
-        internal TextBox txtStarFieldsTStarName { get; set; }
-        internal Button cmdStarFieldsTRemoveStar { get; set; }
-        internal Button cmdStarFieldsTAddStar { get; set; }
-        internal DataGridView dgvStarFieldsT { get; set; }
-        internal CheckedListBox cstStarFieldsT { get; set; }
-        internal Button cmdStarFieldsTExport { get; set; }
-        internal Button cmdStarFieldsTImport { get; set; }
-        internal Button cmdStarFieldsTRemove { get; set; }
         private HOD m_HOD;
 
         private bool _MakeStarFieldFromTexture(List<Star> stars)

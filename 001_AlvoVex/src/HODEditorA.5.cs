@@ -5,8 +5,8 @@ using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using System.Windows.Forms;
 using D3DHelper;
-using HW2HOD;
-using HW2MAD;
+using Homeworld2.HOD;
+using Homeworld2.MAD;
 using GenericMath;
 using GenericMesh;
 

@@ -8,11 +8,10 @@ using Microsoft.DirectX.Direct3D;
 using GenericMath;
 
 
-using HW2;
+using Homeworld2;
 
 namespace AlvoVex
 {
-	[Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
 	sealed partial class HODEditorA : System.Windows.Forms.Form
 	{
 		#region Windows Form Designer generated code 

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 namespace AlvoVex
 {
-	[global::Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
 	internal sealed partial class HODEditorA : Form
 	{
 		/// <summary>

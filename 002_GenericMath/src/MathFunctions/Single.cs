@@ -56,9 +56,9 @@ namespace GenericMath.MathFunctions
         internal static void Initialize()
         {
             Math<float>.Sqrt = V => (float)System.Math.Sqrt(V);
-            // Pow with a fractional exponent returns NaN for negative inputs, so the cube root of
-            // -8 is NaN, not -2.
-            Math<float>.Cubrt = V => (float)System.Math.Pow(V, 1d / 3d);
+            // Pow with a fractional exponent returns NaN for negative inputs, so the root is taken
+            // of the magnitude and the sign put back: the cube root of -8 is -2.
+            Math<float>.Cubrt = V => (float)(System.Math.Sign(V) * System.Math.Pow(System.Math.Abs(V), 1d / 3d));
             Math<float>.Abs = V => System.Math.Abs(V);
             Math<float>.Sign = V => System.Math.Sign(V);
             Math<float>.Ceiling = V => (float)System.Math.Ceiling(V);

@@ -2,10 +2,8 @@ using System;
 
 namespace GenericMath
 {
-    /// <summary>
-    /// The operators of T. Each type's table is filled by its own Initialize in Operators before
-    /// the first use; a T with no table fails on first use.
-    /// </summary>
+    // The operators of T. Each type's table is filled by its own Initialize in Operators before
+    // the first use; a T with no table fails on first use.
     public static class Arithmetic<T>
     {
         public static Func<T, T> UnaryPlus, UnaryMinus;

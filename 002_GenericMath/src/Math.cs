@@ -2,10 +2,8 @@ using System;
 
 namespace GenericMath
 {
-    /// <summary>
-    /// The math functions of T, filled by its Initialize in MathFunctions before the first use; a
-    /// T with no table fails on first use.
-    /// </summary>
+    // The math functions of T, filled by its Initialize in MathFunctions before the first use; a
+    // T with no table fails on first use.
     public static class Math<T>
     {
         public static Func<T, T> Sqrt, Cubrt, Abs, Sign, Ceiling, Floor, Truncate, UnitStep;

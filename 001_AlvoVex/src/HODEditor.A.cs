@@ -1,8 +1,5 @@
 using Microsoft.VisualBasic;
-using Homeworld2.Common;
 using Homeworld2.HOD;
-using Homeworld2.HOD.Material;
-using Homeworld2.Filenames;
 using Homeworld2.MAD;
 using D3DHelper;
 using AlvoVex.My;

@@ -11,6 +11,7 @@ using Homeworld2.HOD;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using GenericMesh;
+using Texture = Microsoft.DirectX.Direct3D.Texture;
 
 namespace AlvoVex
 {

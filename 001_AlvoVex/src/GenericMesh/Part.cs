@@ -30,6 +30,8 @@ namespace GenericMesh
 
         public void set_Vertex(int index, TVertex value) { throw new NotImplementedException(); }
 
+        public void Add(TVertex vertex) { throw new NotImplementedException(); }
+
         public void Append(VertexList<TVertex> other) { throw new NotImplementedException(); }
     }
 

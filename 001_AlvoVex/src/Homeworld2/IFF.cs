@@ -16,11 +16,13 @@ namespace Homeworld2
 
         public static bool IsForm(string id) { return id == "FORM" || id == "NRML"; }
 
-        // The chunks of a file; a chunk longer than what is left of its parent means the file is
-        // cut short, and bytes that make no chunk header mean it is no IFF file.
+        // The chunks of a file, which begins with a FORM chunk; a chunk longer than what is left of
+        // its parent means the file is cut short.
         public static List<IFFChunk> ReadFile(string path)
         {
             byte[] bytes = File.ReadAllBytes(path);
+            if (bytes.Length < 4 || Encoding.ASCII.GetString(bytes, 0, 4) != "FORM")
+                throw new InvalidDataException("The file is no chunk file: it does not begin with a FORM chunk.");
             return ReadChunks(bytes, 0, bytes.Length);
         }
 

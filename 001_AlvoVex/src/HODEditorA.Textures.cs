@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using Microsoft.VisualBasic.CompilerServices;
 
 namespace AlvoVex
 {
@@ -132,7 +133,25 @@ namespace AlvoVex
 
         private void lstTextures_SelectedIndexChanged(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            bool ok = lstTextures.SelectedIndex != -1;
+            cmdTextureRemove.Enabled = ok;
+            cmdTextureImport.Enabled = ok;
+            cmdTextureExport.Enabled = ok;
+            cmdTexturePreview.Enabled = ok;
+            if (!ok)
+            {
+                lblTexturePath.Text = "";
+                lblTextureDimensions.Text = "";
+                lblTextureFormat.Text = "";
+                lblTextureMipCount.Text = "";
+                return;
+            }
+
+            Homeworld2.HOD.Texture tex = m_HOD.Textures[lstTextures.SelectedIndex];
+            lblTexturePath.Text = tex.Path;
+            lblTextureDimensions.Text = Conversions.ToString(tex.Width) + " x " + Conversions.ToString(tex.Height);
+            lblTextureFormat.Text = tex.Format;
+            lblTextureMipCount.Text = Conversions.ToString(tex.MipLevels.Count);
         }
 
         private void optMaterialParameterType_CheckedChanged(object sender, EventArgs e)

@@ -1,5 +1,7 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
+using Microsoft.VisualBasic;
 using D3DHelper;
 using Homeworld2.HOD;
 using Homeworld2.MAD;
@@ -22,6 +24,8 @@ namespace AlvoVex
         private double pbxDisplay_LaskClickTime;
         // Seconds: a right button released sooner is a click that opens the context menu.
         private double pbxDisplay_RightClickThreshold = 0.3;
+        // The .hod file the model came from or was last saved to; empty for a new model.
+        private string m_FileName = "";
 
         public HODEditorA()
         {
@@ -36,59 +40,149 @@ namespace AlvoVex
             pbxDisplay_cmsReset_Click(null, EventArgs.Empty);
         }
 
+        // A name differing only in case counts as present, as the rename loops expect.
         private bool _ListBoxHasString(ListBox.ObjectCollection items, string text)
         {
-            throw new NotImplementedException();
+            foreach (object item in items)
+                if (string.Compare(item.ToString(), text, true) == 0) return true;
+            return false;
         }
 
         private bool _ComboBoxHasString(ComboBox.ObjectCollection items, string text)
         {
-            throw new NotImplementedException();
+            foreach (object item in items)
+                if (string.Compare(item.ToString(), text, true) == 0) return true;
+            return false;
         }
 
         private Vector3 _AskVector3FromUser(ref bool cancel, bool allowNegative, bool allowZero)
         {
-            throw new NotImplementedException();
+            var dialog = new VectorDialog(Text);
+            // A scale starts at 1, a translation or rotation at 0.
+            float start = allowZero ? 0 : 1;
+            dialog.AddRow("X, Y, Z", new Vector3(start, start, start), allowNegative, allowZero);
+            cancel = dialog.ShowDialog(this) != DialogResult.OK;
+            Vector3 value = dialog.GetRow(0);
+            dialog.Dispose();
+            return value;
         }
 
+        // Export layout: each part's material reference carries the name of the model's material
+        // its Index points at, as an OBJ file names it.
         private void _PrepareBasicMeshForExport(BasicMesh mesh)
         {
-            throw new NotImplementedException();
+            for (int i = 0; i < mesh.PartCount; i++)
+            {
+                Material.Reference reference = mesh.get_Material(i);
+                string name = reference.Index >= 0 && reference.Index < m_HOD.Materials.Count ? m_HOD.Materials[reference.Index].Name : reference.Name;
+                mesh.set_Material(i, new Material.Reference { Index = reference.Index, Name = name });
+            }
         }
 
+        // Model layout: each part's Index points at the model's material of the reference's name,
+        // or is -1 when the model has no material of that name.
         private void _UnPrepareBasicMeshForExport(BasicMesh mesh)
         {
-            throw new NotImplementedException();
+            for (int i = 0; i < mesh.PartCount; i++)
+            {
+                string name = mesh.get_Material(i).Name;
+                int index = m_HOD.Materials.FindIndex(m => string.Compare(m.Name, name, true) == 0);
+                mesh.set_Material(i, new Material.Reference { Index = index, Name = name });
+            }
         }
 
         private void _SetBasicMeshVertexMasks(BasicMesh mesh, VertexMasks masks)
         {
-            throw new NotImplementedException();
+            for (int i = 0; i < mesh.PartCount; i++)
+            {
+                var vertices = mesh.get_Part(i).Vertices;
+                for (int j = 0; j < vertices.Count; j++)
+                {
+                    BasicVertex vertex = vertices.get_Vertex(j);
+                    vertex.Mask = masks;
+                    vertices.set_Vertex(j, vertex);
+                }
+            }
+        }
+
+        // Puts a new model in place of the current one, with the render loop paused while the
+        // meshes change hands, and resets the tabs and the view.
+        private void _SetModel(HOD hod, MAD mad, string fileName)
+        {
+            m_D3DManager.RenderLoopPause();
+            m_HOD.UnlockMeshes();
+            m_HOD = hod;
+            m_MAD = mad;
+            m_HOD.LockMeshes(m_D3DManager.Device);
+            m_D3DManager.RenderLoopResume();
+            m_FileName = fileName;
+            _UpdateTabs();
+            pbxDisplay_cmsReset_Click(null, EventArgs.Empty);
+        }
+
+        private void _Save(string fileName)
+        {
+            m_D3DManager.RenderLoopPause();
+            try
+            {
+                m_HOD.Write(fileName);
+                if (m_MAD.Animations.Count != 0) m_MAD.Write(Path.ChangeExtension(fileName, ".mad"));
+                m_FileName = fileName;
+            }
+            catch (Exception ex)
+            {
+                Interaction.MsgBox("Unable to save " + fileName + ":\r\n" + ex.Message, MsgBoxStyle.Exclamation, Text);
+            }
+            m_D3DManager.RenderLoopResume();
         }
 
         private void mnuFileExit_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            Close();
         }
 
         private void mnuFileNew_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            _SetModel(new HOD(), new MAD(), "");
         }
 
         private void mnuFileOpen_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            if (OpenHODFileDialog.ShowDialog() == DialogResult.Cancel) return;
+
+            string fileName = OpenHODFileDialog.FileName;
+            HOD hod;
+            MAD mad = new MAD();
+            try
+            {
+                hod = HOD.Read(fileName);
+                // The animations live beside the model, in the .mad of the same name.
+                string madName = Path.ChangeExtension(fileName, ".mad");
+                if (File.Exists(madName)) mad = MAD.Read(madName);
+            }
+            catch (Exception ex)
+            {
+                // An unreadable file leaves the current model as it was.
+                Interaction.MsgBox("Unable to open " + fileName + ":\r\n" + ex.Message, MsgBoxStyle.Exclamation, Text);
+                return;
+            }
+            _SetModel(hod, mad, fileName);
         }
 
         private void mnuFileSaveAs_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            SaveHODFileDialog.FileName = m_FileName;
+            if (SaveHODFileDialog.ShowDialog() == DialogResult.Cancel) return;
+
+            _Save(SaveHODFileDialog.FileName);
         }
 
         private void mnuFileSave_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            if (m_FileName == "")
+                mnuFileSaveAs_Click(sender, e);
+            else
+                _Save(m_FileName);
         }
     }
 }

@@ -766,10 +766,10 @@ namespace AlvoVex
                 tspMode = new ToolStripComboBox { DropDownStyle = ComboBoxStyle.DropDownList },
                 tspSeperator2 = new ToolStripSeparator(),
                 tspLabel2 = new ToolStripLabel { Text = "Object scale:" },
-                tspObjectScale = new ToolStripTextBox { Text = "1" },
+                tspObjectScale = new ToolStripTextBox { Text = "1", AutoSize = false, Size = new Size(50, 23) },
                 tspSeperator3 = new ToolStripSeparator(),
                 tspLabel3 = new ToolStripLabel { Text = "Camera sensitivity:" },
-                tspCameraSensitivity = new ToolStripTextBox { Text = "1" } });
+                tspCameraSensitivity = new ToolStripTextBox { Text = "1", AutoSize = false, Size = new Size(50, 23) } });
             pbxDisplay_cms = new ContextMenuStrip(components);
             pbxDisplay_cms.Items.AddRange(new ToolStripItem[] {
                 pbxDisplay_cmsReset = new ToolStripMenuItem { Text = "Reset camera" },

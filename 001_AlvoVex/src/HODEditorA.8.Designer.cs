@@ -793,7 +793,7 @@ namespace AlvoVex
             ColorDialog = new ColorDialog();
             ErrorProvider = new ErrorProvider(this);
 
-            tabTextures = new TabPage { Text = "Textures", AutoScroll = true };
+            tabTextures = new TabPageEnteredOnce { Text = "Textures", AutoScroll = true };
             tabTextures.Controls.Add(lstTextures = new ListBox { Bounds = new Rectangle(8, 8, 484, 110) });
             tabTextures.Controls.Add(cmdTextureAdd = new Button { Text = "Add", Bounds = new Rectangle(8, 124, 100, 25) });
             tabTextures.Controls.Add(cmdTextureRemove = new Button { Text = "Remove", Bounds = new Rectangle(116, 124, 100, 25) });
@@ -810,7 +810,7 @@ namespace AlvoVex
             tabTextures.Controls.Add(Label4 = new Label { Text = "Mip count", Bounds = new Rectangle(8, 276, 69, 20) });
             tabTextures.Controls.Add(lblTextureMipCount = new Label { Bounds = new Rectangle(77, 273, 320, 20) });
 
-            tabMaterials = new TabPage { Text = "Materials", AutoScroll = true };
+            tabMaterials = new TabPageEnteredOnce { Text = "Materials", AutoScroll = true };
             tabMaterials.Controls.Add(lstMaterials = new ListBox { Bounds = new Rectangle(8, 8, 484, 110) });
             tabMaterials.Controls.Add(cmdMaterialAdd = new Button { Text = "Add", Bounds = new Rectangle(8, 124, 100, 25) });
             tabMaterials.Controls.Add(cmdMaterialRemove = new Button { Text = "Remove", Bounds = new Rectangle(116, 124, 100, 25) });
@@ -841,7 +841,7 @@ namespace AlvoVex
             fraMaterialParameters.Controls.Add(optMaterialParameterTexture = new RadioButton { Text = "Texture", Bounds = new Rectangle(349, 198, 79, 20) });
             fraMaterialParameters.Controls.Add(optMaterialParameterColour = new RadioButton { Text = "Colour", Bounds = new Rectangle(8, 228, 72, 20) });
 
-            tabMultiMeshes = new TabPage { Text = "Ship Meshes", AutoScroll = true };
+            tabMultiMeshes = new TabPageEnteredOnce { Text = "Ship Meshes", AutoScroll = true };
             tabMultiMeshes.Controls.Add(lstShipMeshes = new ListBox { Bounds = new Rectangle(8, 8, 484, 110) });
             tabMultiMeshes.Controls.Add(cmdShipMeshesAdd = new Button { Text = "Add", Bounds = new Rectangle(8, 124, 100, 25) });
             tabMultiMeshes.Controls.Add(cmdShipMeshesRemove = new Button { Text = "Remove", Bounds = new Rectangle(116, 124, 100, 25) });
@@ -861,7 +861,7 @@ namespace AlvoVex
             fraShipMeshes.Controls.Add(cmdShipMeshesLODTransform = new Button { Text = "Transform", Bounds = new Rectangle(224, 167, 100, 25) });
             fraShipMeshes.Controls.Add(cmdShipMeshesLODReMaterial = new Button { Text = "Re Material", Bounds = new Rectangle(332, 167, 100, 25) });
 
-            tabGoblins = new TabPage { Text = "Goblins", AutoScroll = true };
+            tabGoblins = new TabPageEnteredOnce { Text = "Goblins", AutoScroll = true };
             tabGoblins.Controls.Add(cstGoblins = new CheckedListBox { Bounds = new Rectangle(8, 8, 484, 110) });
             tabGoblins.Controls.Add(cmdGoblinsAdd = new Button { Text = "Add", Bounds = new Rectangle(8, 124, 100, 25) });
             tabGoblins.Controls.Add(cmdGoblinsRemove = new Button { Text = "Remove", Bounds = new Rectangle(116, 124, 100, 25) });
@@ -875,7 +875,7 @@ namespace AlvoVex
             tabGoblins.Controls.Add(Label14 = new Label { Text = "Parent", Bounds = new Rectangle(116, 189, 48, 20) });
             tabGoblins.Controls.Add(cboGoblinsParent = new ComboBox { Bounds = new Rectangle(164, 186, 180, 21), DropDownStyle = ComboBoxStyle.DropDownList });
 
-            tabBGMS = new TabPage { Text = "Background Meshes", AutoScroll = true };
+            tabBGMS = new TabPageEnteredOnce { Text = "Background Meshes", AutoScroll = true };
             tabBGMS.Controls.Add(cstBackgroundMeshes = new CheckedListBox { Bounds = new Rectangle(8, 8, 484, 110) });
             tabBGMS.Controls.Add(cmdBackgroundMeshesAdd = new Button { Text = "Add", Bounds = new Rectangle(8, 124, 100, 25) });
             tabBGMS.Controls.Add(cmdBackgroundMeshesRemove = new Button { Text = "Remove", Bounds = new Rectangle(116, 124, 100, 25) });
@@ -885,7 +885,7 @@ namespace AlvoVex
             tabBGMS.Controls.Add(cmdBackgroundMeshesGenerateTexture = new Button { Text = "Generate Texture", Bounds = new Rectangle(141, 155, 132, 25) });
             tabBGMS.Controls.Add(cmdBackgroundMeshesRecolourize = new Button { Text = "Recolourize", Bounds = new Rectangle(281, 155, 100, 25) });
 
-            tabUI = new TabPage { Text = "UI Meshes", AutoScroll = true };
+            tabUI = new TabPageEnteredOnce { Text = "UI Meshes", AutoScroll = true };
             tabUI.Controls.Add(cstUIMeshes = new CheckedListBox { Bounds = new Rectangle(8, 8, 484, 110) });
             tabUI.Controls.Add(cmdUIMeshesAdd = new Button { Text = "Add", Bounds = new Rectangle(8, 124, 100, 25) });
             tabUI.Controls.Add(cmdUIMeshesRemove = new Button { Text = "Remove", Bounds = new Rectangle(116, 124, 100, 25) });
@@ -894,7 +894,7 @@ namespace AlvoVex
             tabUI.Controls.Add(cmdUIMeshesExport = new Button { Text = "Export", Bounds = new Rectangle(8, 155, 100, 25) });
             tabUI.Controls.Add(cmdUIMeshesRenormal = new Button { Text = "Renormal", Bounds = new Rectangle(116, 155, 100, 25) });
 
-            tabJoints = new TabPage { Text = "Joints", AutoScroll = true };
+            tabJoints = new TabPageEnteredOnce { Text = "Joints", AutoScroll = true };
             tabJoints.Controls.Add(tvwJoints = new TreeView { Bounds = new Rectangle(8, 8, 484, 220), CheckBoxes = true, LabelEdit = true, HideSelection = false });
             tabJoints.Controls.Add(cmdJointsAdd = new Button { Text = "Add", Bounds = new Rectangle(8, 234, 100, 25) });
             tabJoints.Controls.Add(cmdJointsRemove = new Button { Text = "Remove", Bounds = new Rectangle(116, 234, 100, 25) });
@@ -928,14 +928,14 @@ namespace AlvoVex
             fraJoint.Controls.Add(chkJointsDegreeOfFreedomY = new CheckBox { Text = "Free Y", Bounds = new Rectangle(8, 136, 72, 20) });
             fraJoint.Controls.Add(chkJointsDegreeOfFreedomZ = new CheckBox { Text = "Free Z", Bounds = new Rectangle(88, 136, 72, 20) });
 
-            tabEngineShapes = new TabPage { Text = "Engine Shapes", AutoScroll = true };
+            tabEngineShapes = new TabPageEnteredOnce { Text = "Engine Shapes", AutoScroll = true };
             tabEngineShapes.Controls.Add(cstEngineShapes = new CheckedListBox { Bounds = new Rectangle(8, 8, 484, 110) });
             tabEngineShapes.Controls.Add(cmdEngineShapesAdd = new Button { Text = "Add", Bounds = new Rectangle(8, 124, 100, 25) });
             tabEngineShapes.Controls.Add(cmdEngineShapesRemove = new Button { Text = "Remove", Bounds = new Rectangle(116, 124, 100, 25) });
             tabEngineShapes.Controls.Add(cmdEngineShapesImport = new Button { Text = "Import", Bounds = new Rectangle(224, 124, 100, 25) });
             tabEngineShapes.Controls.Add(cmdEngineShapesExport = new Button { Text = "Export", Bounds = new Rectangle(332, 124, 100, 25) });
 
-            tabEngineGlows = new TabPage { Text = "Engine Glows", AutoScroll = true };
+            tabEngineGlows = new TabPageEnteredOnce { Text = "Engine Glows", AutoScroll = true };
             tabEngineGlows.Controls.Add(cstEngineGlows = new CheckedListBox { Bounds = new Rectangle(8, 8, 484, 110) });
             tabEngineGlows.Controls.Add(cmdEngineGlowsAdd = new Button { Text = "Add", Bounds = new Rectangle(8, 124, 100, 25) });
             tabEngineGlows.Controls.Add(cmdEngineGlowsRemove = new Button { Text = "Remove", Bounds = new Rectangle(116, 124, 100, 25) });
@@ -950,7 +950,7 @@ namespace AlvoVex
             fraEngineGlowsMisc.Controls.Add(Label40 = new Label { Text = "LOD", Bounds = new Rectangle(8, 77, 30, 20) });
             fraEngineGlowsMisc.Controls.Add(txtEngineGlowsLOD = new TextBox { Bounds = new Rectangle(38, 74, 60, 20) });
 
-            tabEngineBurns = new TabPage { Text = "Engine Burns", AutoScroll = true };
+            tabEngineBurns = new TabPageEnteredOnce { Text = "Engine Burns", AutoScroll = true };
             tabEngineBurns.Controls.Add(cstEngineBurns = new CheckedListBox { Bounds = new Rectangle(8, 8, 484, 110) });
             tabEngineBurns.Controls.Add(cmdEngineBurnsAdd = new Button { Text = "Add", Bounds = new Rectangle(8, 124, 100, 25) });
             tabEngineBurns.Controls.Add(cmdEngineBurnsRemove = new Button { Text = "Remove", Bounds = new Rectangle(116, 124, 100, 25) });
@@ -982,7 +982,7 @@ namespace AlvoVex
             tabEngineBurns.Controls.Add(txtEngineBurn5Y = new TextBox { Bounds = new Rectangle(150, 313, 60, 20) });
             tabEngineBurns.Controls.Add(txtEngineBurn5Z = new TextBox { Bounds = new Rectangle(220, 313, 60, 20) });
 
-            tabNavLights = new TabPage { Text = "Nav Lights", AutoScroll = true };
+            tabNavLights = new TabPageEnteredOnce { Text = "Nav Lights", AutoScroll = true };
             tabNavLights.Controls.Add(cstNavLights = new CheckedListBox { Bounds = new Rectangle(8, 8, 484, 110) });
             tabNavLights.Controls.Add(cmdNavLightsAdd = new Button { Text = "Add", Bounds = new Rectangle(8, 124, 100, 25) });
             tabNavLights.Controls.Add(cmdNavLightsRemove = new Button { Text = "Remove", Bounds = new Rectangle(116, 124, 100, 25) });
@@ -1010,7 +1010,7 @@ namespace AlvoVex
             tabNavLights.Controls.Add(Label42 = new Label { Text = "Joint", Bounds = new Rectangle(8, 281, 41, 20) });
             tabNavLights.Controls.Add(cboNavLightsName = new ComboBox { Bounds = new Rectangle(49, 278, 180, 21), DropDownStyle = ComboBoxStyle.DropDownList });
 
-            tabMarkers = new TabPage { Text = "Markers", AutoScroll = true };
+            tabMarkers = new TabPageEnteredOnce { Text = "Markers", AutoScroll = true };
             tabMarkers.Controls.Add(cstMarkers = new CheckedListBox { Bounds = new Rectangle(8, 8, 484, 110) });
             tabMarkers.Controls.Add(cmdMarkersAdd = new Button { Text = "Add", Bounds = new Rectangle(8, 124, 100, 25) });
             tabMarkers.Controls.Add(cmdMarkersRemove = new Button { Text = "Remove", Bounds = new Rectangle(116, 124, 100, 25) });
@@ -1031,7 +1031,7 @@ namespace AlvoVex
             fraMarkersTransform.Controls.Add(Label58 = new Label { Text = "Rotation Z", Bounds = new Rectangle(296, 52, 76, 20) });
             fraMarkersTransform.Controls.Add(txtMarkerRotationZ = new TextBox { Bounds = new Rectangle(372, 49, 60, 20) });
 
-            tabDockpaths = new TabPage { Text = "Dockpaths", AutoScroll = true };
+            tabDockpaths = new TabPageEnteredOnce { Text = "Dockpaths", AutoScroll = true };
             tabDockpaths.Controls.Add(cstDockpaths = new CheckedListBox { Bounds = new Rectangle(8, 8, 484, 110) });
             tabDockpaths.Controls.Add(cmdDockpathsAdd = new Button { Text = "Add", Bounds = new Rectangle(8, 124, 100, 25) });
             tabDockpaths.Controls.Add(cmdDockpathsRemove = new Button { Text = "Remove", Bounds = new Rectangle(116, 124, 100, 25) });
@@ -1077,7 +1077,7 @@ namespace AlvoVex
             fraDockpathsKeyframes.Controls.Add(chkDockpathsKeyframeClearReservation = new CheckBox { Text = "Clear Reservation", Bounds = new Rectangle(8, 190, 149, 20) });
             fraDockpathsKeyframes.Controls.Add(sldDockpathsKeyframe = new TrackBar { Bounds = new Rectangle(165, 190, 300, 45), Maximum = 0 });
 
-            tabCM = new TabPage { Text = "Collision Meshes", AutoScroll = true };
+            tabCM = new TabPageEnteredOnce { Text = "Collision Meshes", AutoScroll = true };
             tabCM.Controls.Add(cstCM = new CheckedListBox { Bounds = new Rectangle(8, 8, 484, 110) });
             tabCM.Controls.Add(cmdCMRecalc = new Button { Text = "Recalc", Bounds = new Rectangle(8, 124, 100, 25) });
             tabCM.Controls.Add(fraCMBSPH = new GroupBox { Text = "Bounding sphere", Bounds = new Rectangle(8, 155, 484, 82) });
@@ -1090,7 +1090,7 @@ namespace AlvoVex
             fraCMBSPH.Controls.Add(new Label { Text = "Radius", Bounds = new Rectangle(8, 52, 48, 20) });
             fraCMBSPH.Controls.Add(txtCMRadius = new TextBox { Bounds = new Rectangle(56, 49, 60, 20) });
 
-            tabLights = new TabPage { Text = "Lights", AutoScroll = true };
+            tabLights = new TabPageEnteredOnce { Text = "Lights", AutoScroll = true };
             tabLights.Controls.Add(cstLights = new CheckedListBox { Bounds = new Rectangle(8, 8, 484, 110) });
             tabLights.Controls.Add(cmdLightsAdd = new Button { Text = "Add", Bounds = new Rectangle(8, 124, 100, 25) });
             tabLights.Controls.Add(cmdLightsRemove = new Button { Text = "Remove", Bounds = new Rectangle(116, 124, 100, 25) });
@@ -1120,7 +1120,7 @@ namespace AlvoVex
             tabLights.Controls.Add(Label81 = new Label { Text = "Attenuation", Bounds = new Rectangle(222, 275, 83, 20) });
             tabLights.Controls.Add(cboLightAtt = new ComboBox { Bounds = new Rectangle(305, 272, 180, 21), DropDownStyle = ComboBoxStyle.DropDownList });
 
-            tabStarFields = new TabPage { Text = "Star Fields", AutoScroll = true };
+            tabStarFields = new TabPageEnteredOnce { Text = "Star Fields", AutoScroll = true };
             tabStarFields.Controls.Add(cstStarFields = new CheckedListBox { Bounds = new Rectangle(8, 8, 484, 110) });
             tabStarFields.Controls.Add(cmdStarFieldsAdd = new Button { Text = "Add", Bounds = new Rectangle(8, 124, 100, 25) });
             tabStarFields.Controls.Add(cmdStarFieldsRemove = new Button { Text = "Remove", Bounds = new Rectangle(116, 124, 100, 25) });
@@ -1130,7 +1130,7 @@ namespace AlvoVex
             tabStarFields.Controls.Add(cmdStarFieldsAddStar = new Button { Text = "Add Star", Bounds = new Rectangle(8, 391, 100, 25) });
             tabStarFields.Controls.Add(cmdStarFieldsRemoveStar = new Button { Text = "Remove Star", Bounds = new Rectangle(116, 391, 100, 25) });
 
-            tabStarFieldsT = new TabPage { Text = "Star Fields T", AutoScroll = true };
+            tabStarFieldsT = new TabPageEnteredOnce { Text = "Star Fields T", AutoScroll = true };
             tabStarFieldsT.Controls.Add(cstStarFieldsT = new CheckedListBox { Bounds = new Rectangle(8, 8, 484, 110) });
             tabStarFieldsT.Controls.Add(cmdStarFieldsTAdd = new Button { Text = "Add", Bounds = new Rectangle(8, 124, 100, 25) });
             tabStarFieldsT.Controls.Add(cmdStarFieldsTRemove = new Button { Text = "Remove", Bounds = new Rectangle(116, 124, 100, 25) });
@@ -1142,7 +1142,7 @@ namespace AlvoVex
             tabStarFieldsT.Controls.Add(cmdStarFieldsTAddStar = new Button { Text = "Add Star", Bounds = new Rectangle(8, 420, 100, 25) });
             tabStarFieldsT.Controls.Add(cmdStarFieldsTRemoveStar = new Button { Text = "Remove Star", Bounds = new Rectangle(116, 420, 100, 25) });
 
-            tabAnimations = new TabPage { Text = "Animations", AutoScroll = true };
+            tabAnimations = new TabPageEnteredOnce { Text = "Animations", AutoScroll = true };
             tabAnimations.Controls.Add(lstAnimations = new ListBox { Bounds = new Rectangle(8, 8, 484, 110) });
             tabAnimations.Controls.Add(cmdAnimationsAdd = new Button { Text = "Add", Bounds = new Rectangle(8, 124, 100, 25) });
             tabAnimations.Controls.Add(cmdAnimationsRemove = new Button { Text = "Remove", Bounds = new Rectangle(116, 124, 100, 25) });

@@ -116,6 +116,9 @@ namespace AlvoVex
             m_HOD.LockMeshes(m_D3DManager.Device);
             m_D3DManager.RenderLoopResume();
             m_FileName = fileName;
+            // Under mono, taking away the tab page that holds the focus fails, so the focus goes to
+            // the tab control first.
+            tabMain.Select();
             _UpdateTabs();
             pbxDisplay_cmsReset_Click(null, EventArgs.Empty);
         }

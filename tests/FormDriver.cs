@@ -67,7 +67,9 @@ namespace Tests
         // Types into a box as the user does: the handlers take text only from the focused box.
         public void Type(TextBox box, string text)
         {
+            // Select alone leaves the focus where it was after a modal box has closed.
             box.Select();
+            box.Focus();
             Application.DoEvents();
             box.Text = text;
         }

@@ -44,6 +44,12 @@ namespace Tests
             return mesh.get_Part(0).Vertices.get_Vertex(index).Position;
         }
 
+        private static string _Indices(BasicMesh mesh)
+        {
+            var group = mesh.get_Part(0).get_PrimitiveGroups(0);
+            return string.Join(" ", Enumerable.Range(0, group.IndiceCount).Select(i => group.get_Indice(i)));
+        }
+
         private static void _Near(Vector3 expected, Vector3 actual)
         {
             Assert.True((expected - actual).Length() < 1e-4, expected + " but was " + actual);
@@ -185,6 +191,11 @@ namespace Tests
                 Assert.Equal(new[] { "Background" }, f.tspMode.Items.Cast<string>());
                 Assert.Equal(f.tabBGMS, f.tabMain.TabPages[0]);
                 Assert.Contains(f.tabStarFieldsT, f.tabMain.TabPages.Cast<TabPage>());
+
+                d.Answer("OK", null, "512");
+                f.mnuToolsOptions.PerformClick();
+                _SaveAndOpen(d, "wire.hod");
+                Assert.Equal(new[] { "UI" }, f.tspMode.Items.Cast<string>());
             }
         }
 
@@ -204,44 +215,89 @@ namespace Tests
                 f.cmdGoblinsImport.PerformClick();
                 GoblinMesh goblin = d.Get<HOD>("m_HOD").GoblinMeshes.Single();
                 Vector3 before = _Vertex(goblin.Mesh, 0);
+                string faces = _Indices(goblin.Mesh);
 
                 // A mirroring scale, which turns the faces round as well, then a move of 1 along X.
                 d.Answer("OK", "1", "0", "0", "0", "0", "0", "-1", "1", "1");
                 f.cmdGoblinsTransform.PerformClick();
                 Assert.Equal("Gob", goblin.Name);
                 _Near(new Vector3(1 - before.X, before.Y, before.Z), _Vertex(goblin.Mesh, 0));
+                Assert.NotEqual(faces, _Indices(goblin.Mesh));
             }
         }
 
         [Fact]
-        public void NavLightMarkerDockpathAndLightTakeTypedValues()
+        public void NavLightTakesTypedValues()
         {
             using (var d = new FormDriver())
             {
                 HODEditorA f = d.Form;
-                HOD hod = d.Get<HOD>("m_HOD");
                 d.ShowTab(f.tabNavLights);
                 f.cmdNavLightsAdd.PerformClick();
                 d.Type(f.txtNavLightsSize, "2.5");
+                d.Type(f.txtNavlightsColourG, "0.25");
+                NavLight light = d.Get<HOD>("m_HOD").NavLights.Single();
+                Assert.Equal("Root", light.Name);
+                Assert.Equal(2.5f, light.Size);
+                Assert.Equal(0.25f, light.Colour.Green);
+            }
+        }
+
+        [Fact]
+        public void MarkerRenameRefusesANameDifferingOnlyInCase()
+        {
+            using (var d = new FormDriver())
+            {
+                HODEditorA f = d.Form;
                 d.ShowTab(f.tabMarkers);
                 f.cmdMarkersAdd.PerformClick();
+                f.cmdMarkersAdd.PerformClick();
+                d.Answer("OK", "MARKER1");
+                d.Answer("OK");
+                d.Answer("OK", "Nose");
+                f.cmdMarkersRename.PerformClick();
                 d.Type(f.txtMarkerPositionX, "4");
                 d.Type(f.txtMarkerRotationZ, "90");
+                HOD hod = d.Get<HOD>("m_HOD");
+                Assert.Equal(new[] { "marker1", "Nose" }, hod.Markers.Select(m => m.Name));
+                Assert.Equal(4f, hod.Markers[1].Position.X);
+                Assert.Equal(Math.PI / 2, hod.Markers[1].Rotation.Z, 5);
+            }
+        }
+
+        [Fact]
+        public void DockpathKeyframeTakesTypedValues()
+        {
+            using (var d = new FormDriver())
+            {
+                HODEditorA f = d.Form;
                 d.ShowTab(f.tabDockpaths);
                 f.cmdDockpathsAdd.PerformClick();
                 f.cmdDockpathsKeyframesAdd.PerformClick();
+                f.cmdDockpathsKeyframesAdd.PerformClick();
                 d.Type(f.txtDockpathsKeyframePositionX, "5");
+                Dockpath path = d.Get<HOD>("m_HOD").Dockpaths.Single();
+                Assert.Equal("path1", path.Name);
+                Assert.Equal(new[] { 0f, 5f }, path.Dockpoints.Select(p => p.Position.X));
+            }
+        }
+
+        [Fact]
+        public void LightTakesItsTypeAndTypedValues()
+        {
+            using (var d = new FormDriver())
+            {
+                HODEditorA f = d.Form;
                 d.ShowTab(f.tabLights);
                 f.cmdLightsAdd.PerformClick();
                 f.cboLightType.SelectedIndex = (int)Light.LightType.point;
                 d.Type(f.txtLightCR, "0.5");
-
-                Assert.Equal(2.5f, hod.NavLights.Single().Size);
-                Assert.Equal(4f, hod.Markers.Single().Position.X);
-                Assert.Equal(Math.PI / 2, hod.Markers.Single().Rotation.Z, 5);
-                Assert.Equal(5f, hod.Dockpaths.Single().Dockpoints.Single().Position.X);
-                Assert.Equal(Light.LightType.point, hod.Lights.Single().Type);
-                Assert.Equal(0.5f, hod.Lights.Single().Colour.X);
+                d.Type(f.txtLightAttDist, "30");
+                Light light = d.Get<HOD>("m_HOD").Lights.Single();
+                Assert.Equal("Light 1", light.Name);
+                Assert.Equal(Light.LightType.point, light.Type);
+                Assert.Equal(0.5f, light.Colour.X);
+                Assert.Equal(30f, light.AttenuationDistance);
             }
         }
 
@@ -268,8 +324,14 @@ namespace Tests
         [Fact]
         public void ShipMeshLODImportsAndExportsObj()
         {
+            var model = new HOD();
+            model.Materials.Add(new Material { Name = "plate" });
+            model.Materials.Add(new Material { Name = "hull" });
+            model.Write(_Path("materials.hod"));
             using (var d = new FormDriver())
             {
+                d.Answer("Open", _Path("materials.hod"));
+                d.Form.mnuFileOpen.PerformClick();
                 _ImportLOD(d);
                 d.Answer("Save", _Path("out.obj"));
                 d.Answer("No");
@@ -278,6 +340,8 @@ namespace Tests
                 string obj = File.ReadAllText(_Path("out.obj"));
                 Assert.Contains("usemtl hull", obj);
                 BasicMesh lod = d.Get<HOD>("m_HOD").MultiMeshes[0].LOD[0];
+                // In the model the part points at the material of the name it came with.
+                Assert.Equal(1, lod.get_Material(0).Index);
                 Assert.Equal(3, lod.get_Part(0).Vertices.Count);
                 Assert.Equal(VertexMasks.Position | VertexMasks.Normal | VertexMasks.Tex0 | VertexMasks.Tangent, lod.get_Part(0).Vertices.get_Vertex(0).Mask);
             }
@@ -293,6 +357,9 @@ namespace Tests
                 d.Answer("Open", _Path("ui.hod"));
                 f.mnuFileOpen.PerformClick();
                 f.cmdUIMeshesAdd.PerformClick();
+                d.Answer("Open", _File("bad.obj", "f 1 2 3\n"));
+                f.cmdUIMeshesImport.PerformClick();
+                Assert.StartsWith("Error", d.LastResult());
                 d.Answer("Open", _File("in.obj", Triangle));
                 f.cmdUIMeshesImport.PerformClick();
                 Assert.Equal("All went well.", d.LastResult());

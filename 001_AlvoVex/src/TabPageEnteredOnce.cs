@@ -3,9 +3,9 @@ using System.Windows.Forms;
 
 namespace AlvoVex
 {
-    // A tab page that raises Enter once while it is shown, until the focus leaves it. Mono raises
-    // a page's Enter again each time the focus moves between the controls on it, and the tabs'
-    // Enter handlers, which refill the page from the model, would lose the selection every click.
+    // A tab page that raises Enter once each time it is shown. Mono raises a page's Enter again
+    // whenever the focus moves between the controls on it or comes back from a dialog, and the
+    // tabs' Enter handlers, which refill the page from the model, would lose the selection.
     internal class TabPageEnteredOnce : TabPage
     {
         private bool m_Entered;
@@ -15,12 +15,6 @@ namespace AlvoVex
             if (m_Entered) return;
             m_Entered = true;
             base.OnEnter(e);
-        }
-
-        protected override void OnLeave(EventArgs e)
-        {
-            m_Entered = false;
-            base.OnLeave(e);
         }
 
         protected override void OnVisibleChanged(EventArgs e)

@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using Microsoft.DirectX;
 using Microsoft.DirectX.Direct3D;
@@ -21,10 +20,29 @@ namespace Homeworld2.HOD
         public Joint() { }
 
         // A copy of the joint and all its children, with no parent.
-        public Joint(Joint other) { throw new NotImplementedException(); }
+        public Joint(Joint other)
+        {
+            Name = other.Name;
+            Position = other.Position;
+            Rotation = other.Rotation;
+            Scale = other.Scale;
+            Axis = other.Axis;
+            DegreeOfFreedomX = other.DegreeOfFreedomX;
+            DegreeOfFreedomY = other.DegreeOfFreedomY;
+            DegreeOfFreedomZ = other.DegreeOfFreedomZ;
+            Visible = other.Visible;
+            foreach (Joint child in other.Children)
+                Children.Add(new Joint(child) { Parent = this });
+        }
 
         // This joint and every joint below it, parents before children.
-        public Joint[] ToArray() { throw new NotImplementedException(); }
+        public Joint[] ToArray()
+        {
+            var joints = new List<Joint> { this };
+            for (int i = 0; i < joints.Count; i++)
+                joints.AddRange(joints[i].Children);
+            return joints.ToArray();
+        }
 
         public override string ToString() { return Name; }
     }
@@ -38,7 +56,13 @@ namespace Homeworld2.HOD
 
         public EngineBurn() { }
 
-        public EngineBurn(EngineBurn other) { throw new NotImplementedException(); }
+        public EngineBurn(EngineBurn other)
+        {
+            Name = other.Name;
+            ParentName = other.ParentName;
+            m_Vertices = (Vector3[])other.m_Vertices.Clone();
+            Visible = other.Visible;
+        }
 
         public Vector3 get_Vertices(int index) { return m_Vertices[index]; }
 
@@ -61,7 +85,20 @@ namespace Homeworld2.HOD
 
         public NavLight() { }
 
-        public NavLight(NavLight other) { throw new NotImplementedException(); }
+        public NavLight(NavLight other)
+        {
+            Name = other.Name;
+            Section = other.Section;
+            Size = other.Size;
+            Phase = other.Phase;
+            Frequency = other.Frequency;
+            Style = other.Style;
+            Distance = other.Distance;
+            Colour = other.Colour;
+            SpriteVisible = other.SpriteVisible;
+            HighEndOnly = other.HighEndOnly;
+            Visible = other.Visible;
+        }
 
         public override string ToString() { return Name; }
     }
@@ -76,7 +113,14 @@ namespace Homeworld2.HOD
 
         public Marker() { }
 
-        public Marker(Marker other) { throw new NotImplementedException(); }
+        public Marker(Marker other)
+        {
+            Name = other.Name;
+            ParentName = other.ParentName;
+            Position = other.Position;
+            Rotation = other.Rotation;
+            Visible = other.Visible;
+        }
 
         public override string ToString() { return Name; }
     }
@@ -87,6 +131,8 @@ namespace Homeworld2.HOD
         public string DockFamilies = "";
         public string LinkedPaths = "";
         public bool IsExit, IsLatch, UseAnimation;
+
+        public DockpathGlobal Copy() { return (DockpathGlobal)MemberwiseClone(); }
     }
 
     public class Dockpoint
@@ -96,6 +142,8 @@ namespace Homeworld2.HOD
         public float PointTolerance, MaxSpeed;
         public bool UseRotation, DropFocus, CheckRotation, ForceCloseBehavior, PlayerIsInControl, QueueOrigin, UseClipPlane, ClearReservation;
         public bool Visible = true;
+
+        public Dockpoint Copy() { return (Dockpoint)MemberwiseClone(); }
     }
 
     public class Dockpath
@@ -108,7 +156,14 @@ namespace Homeworld2.HOD
 
         public Dockpath() { }
 
-        public Dockpath(Dockpath other) { throw new NotImplementedException(); }
+        public Dockpath(Dockpath other)
+        {
+            Name = other.Name;
+            ParentName = other.ParentName;
+            Global = other.Global.Copy();
+            Dockpoints = other.Dockpoints.ConvertAll(point => point.Copy());
+            Visible = other.Visible;
+        }
 
         public override string ToString() { return Name; }
     }
@@ -130,7 +185,17 @@ namespace Homeworld2.HOD
 
         public Light() { }
 
-        public Light(Light other) { throw new NotImplementedException(); }
+        public Light(Light other)
+        {
+            Name = other.Name;
+            Type = other.Type;
+            Attenuation = other.Attenuation;
+            Transform = other.Transform;
+            Colour = other.Colour;
+            Specular = other.Specular;
+            AttenuationDistance = other.AttenuationDistance;
+            Visible = other.Visible;
+        }
 
         public override string ToString() { return Name; }
     }

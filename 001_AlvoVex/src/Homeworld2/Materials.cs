@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using GenericMesh;
 using Microsoft.DirectX.Direct3D;
@@ -16,7 +15,15 @@ namespace Homeworld2.HOD
 
         public Texture() { }
 
-        public Texture(Texture other) { throw new NotImplementedException(); }
+        public Texture(Texture other)
+        {
+            Name = other.Name;
+            Path = other.Path;
+            Format = other.Format;
+            Width = other.Width;
+            Height = other.Height;
+            MipLevels = other.MipLevels.ConvertAll(level => (byte[])level.Clone());
+        }
 
         public override string ToString() { return Name; }
     }
@@ -42,7 +49,13 @@ namespace Homeworld2.HOD
 
             public Parameter() { }
 
-            public Parameter(Parameter other) { throw new NotImplementedException(); }
+            public Parameter(Parameter other)
+            {
+                Name = other.Name;
+                Type = other.Type;
+                Colour = other.Colour;
+                TextureIndex = other.TextureIndex;
+            }
 
             public override string ToString() { return Name; }
         }
@@ -53,7 +66,12 @@ namespace Homeworld2.HOD
 
         public Material() { }
 
-        public Material(Material other) { throw new NotImplementedException(); }
+        public Material(Material other)
+        {
+            Name = other.Name;
+            ShaderName = other.ShaderName;
+            Parameters = other.Parameters.ConvertAll(parameter => new Parameter(parameter));
+        }
 
         public override string ToString() { return Name; }
     }

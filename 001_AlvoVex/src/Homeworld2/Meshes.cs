@@ -36,13 +36,59 @@ namespace Homeworld2.HOD
 
     public class BasicMesh : Mesh<BasicVertex, ushort, Material.Reference>
     {
+        // Drawn or hidden in the view; in a multi mesh, the flag of one LOD.
+        public bool Visible = true;
+        private readonly List<VertexBuffer> m_VertexBuffers = new List<VertexBuffer>();
+        private readonly List<IndexBuffer> m_IndexBuffers = new List<IndexBuffer>();
+
         public BasicMesh() { }
 
-        public BasicMesh(BasicMesh other) : base(other) { }
+        // A deep copy: each part gets a material reference of its own.
+        public BasicMesh(BasicMesh other) : base(other)
+        {
+            Visible = other.Visible;
+            for (int i = 0; i < PartCount; i++)
+            {
+                Material.Reference material = other.get_Material(i);
+                set_Material(i, new Material.Reference { Name = material.Name, Index = material.Index });
+            }
+        }
 
-        public void Lock(Device device) { throw new NotImplementedException(); }
+        // Makes a vertex buffer of each part's vertices and an index buffer of each primitive group.
+        public void Lock(Device device)
+        {
+            Unlock();
+            for (int i = 0; i < PartCount; i++)
+            {
+                var part = get_Part(i);
+                var vertices = new BasicVertex[part.Vertices.Count];
+                for (int j = 0; j < vertices.Length; j++)
+                    vertices[j] = part.Vertices.get_Vertex(j);
+                var vertexBuffer = new VertexBuffer(typeof(BasicVertex), vertices.Length, device, Usage.None, VertexFormats.None, Pool.Managed);
+                vertexBuffer.SetData(vertices, 0, LockFlags.None);
+                m_VertexBuffers.Add(vertexBuffer);
+                for (int g = 0; g < part.PrimitiveGroupCount; g++)
+                {
+                    var group = part.get_PrimitiveGroups(g);
+                    var indices = new ushort[group.IndiceCount];
+                    for (int j = 0; j < indices.Length; j++)
+                        indices[j] = group.get_Indice(j);
+                    var indexBuffer = new IndexBuffer(typeof(ushort), indices.Length, device, Usage.None, Pool.Managed);
+                    indexBuffer.SetData(indices, 0, LockFlags.None);
+                    m_IndexBuffers.Add(indexBuffer);
+                }
+            }
+        }
 
-        public void Unlock() { throw new NotImplementedException(); }
+        public void Unlock()
+        {
+            foreach (VertexBuffer buffer in m_VertexBuffers)
+                buffer.Dispose();
+            foreach (IndexBuffer buffer in m_IndexBuffers)
+                buffer.Dispose();
+            m_VertexBuffers.Clear();
+            m_IndexBuffers.Clear();
+        }
     }
 
     public class SimpleMesh : BasicMesh
@@ -51,18 +97,19 @@ namespace Homeworld2.HOD
 
         public SimpleMesh() { }
 
-        public SimpleMesh(SimpleMesh other) : base(other) { throw new NotImplementedException(); }
+        public SimpleMesh(SimpleMesh other) : base(other)
+        {
+            Name = other.Name;
+        }
 
         public override string ToString() { return Name; }
     }
 
     public class BackgroundMesh : BasicMesh
     {
-        public bool Visible = true;
-
         public BackgroundMesh() { }
 
-        public BackgroundMesh(BackgroundMesh other) : base(other) { throw new NotImplementedException(); }
+        public BackgroundMesh(BackgroundMesh other) : base(other) { }
     }
 
     public class MultiMesh
@@ -73,15 +120,28 @@ namespace Homeworld2.HOD
 
         public MultiMesh() { }
 
-        public MultiMesh(MultiMesh other) { throw new NotImplementedException(); }
+        public MultiMesh(MultiMesh other)
+        {
+            Name = other.Name;
+            ParentName = other.ParentName;
+            LOD = other.LOD.ConvertAll(lod => new BasicMesh(lod));
+        }
 
-        public bool get_Visible(int lod) { throw new NotImplementedException(); }
+        public bool get_Visible(int lod) { return LOD[lod].Visible; }
 
-        public void set_Visible(int lod, bool value) { throw new NotImplementedException(); }
+        public void set_Visible(int lod, bool value) { LOD[lod].Visible = value; }
 
-        public void Lock(Device device) { throw new NotImplementedException(); }
+        public void Lock(Device device)
+        {
+            foreach (BasicMesh lod in LOD)
+                lod.Lock(device);
+        }
 
-        public void Unlock() { throw new NotImplementedException(); }
+        public void Unlock()
+        {
+            foreach (BasicMesh lod in LOD)
+                lod.Unlock();
+        }
 
         public override string ToString() { return Name; }
     }
@@ -95,7 +155,13 @@ namespace Homeworld2.HOD
 
         public GoblinMesh() { }
 
-        public GoblinMesh(GoblinMesh other) { throw new NotImplementedException(); }
+        public GoblinMesh(GoblinMesh other)
+        {
+            Name = other.Name;
+            ParentName = other.ParentName;
+            Mesh = new BasicMesh(other.Mesh);
+            Visible = other.Visible;
+        }
 
         public override string ToString() { return Name; }
     }
@@ -107,7 +173,12 @@ namespace Homeworld2.HOD
         public string ParentName = "Root";
         public BasicMesh Mesh = new BasicMesh();
 
-        public MultiMesh ToMultiMesh() { throw new NotImplementedException(); }
+        public MultiMesh ToMultiMesh()
+        {
+            var multiMesh = new MultiMesh { Name = Name, ParentName = ParentName };
+            multiMesh.LOD.Add(new BasicMesh(Mesh));
+            return multiMesh;
+        }
 
         public override string ToString() { return Name; }
     }
@@ -121,7 +192,13 @@ namespace Homeworld2.HOD
 
         public EngineShape() { }
 
-        public EngineShape(EngineShape other) { throw new NotImplementedException(); }
+        public EngineShape(EngineShape other)
+        {
+            Name = other.Name;
+            ParentName = other.ParentName;
+            Mesh = new BasicMesh(other.Mesh);
+            Visible = other.Visible;
+        }
 
         public override string ToString() { return Name; }
     }
@@ -137,7 +214,15 @@ namespace Homeworld2.HOD
 
         public EngineGlow() { }
 
-        public EngineGlow(EngineGlow other) { throw new NotImplementedException(); }
+        public EngineGlow(EngineGlow other)
+        {
+            Name = other.Name;
+            ParentName = other.ParentName;
+            LOD = other.LOD;
+            ThrusterPowerFactor = other.ThrusterPowerFactor;
+            Mesh = new BasicMesh(other.Mesh);
+            Visible = other.Visible;
+        }
 
         public override string ToString() { return Name; }
     }
@@ -154,10 +239,29 @@ namespace Homeworld2.HOD
 
         public CollisionMesh() { }
 
-        public CollisionMesh(CollisionMesh other) { throw new NotImplementedException(); }
+        public CollisionMesh(CollisionMesh other)
+        {
+            Name = other.Name;
+            Mesh = new BasicMesh(other.Mesh);
+            SphereCentre = other.SphereCentre;
+            SphereRadius = other.SphereRadius;
+            BoxMin = other.BoxMin;
+            BoxMax = other.BoxMax;
+            Visible = other.Visible;
+        }
 
-        // Sets the sphere and box from the mesh's vertices.
-        public void Recalculate() { throw new NotImplementedException(); }
+        // Sets the box from the mesh's vertices and the sphere around the box; all zero for an
+        // empty mesh.
+        public void Recalculate()
+        {
+            Vector3 min = new Vector3(), max = new Vector3();
+            if (!Mesh.GetMeshExtents(ref min, ref max))
+                min = max = new Vector3();
+            BoxMin = min;
+            BoxMax = max;
+            SphereCentre = 0.5f * (min + max);
+            SphereRadius = 0.5f * (max - min).Length();
+        }
 
         public override string ToString() { return Name; }
     }

@@ -212,13 +212,15 @@ namespace GenericMesh
         // and normalised again.
         public void Transform(Matrix matrix)
         {
+            // Normals stay at right angles to the surface through the inverse transpose.
+            Matrix normalMatrix = Matrix.Transpose(Matrix.Invert(matrix));
             foreach (var part in m_Parts)
             {
                 for (int i = 0; i < part.Vertices.Count; i++)
                 {
                     TVertex v = part.Vertices.get_Vertex(i);
                     v.Position = Vector3.TransformCoordinate(v.Position, matrix);
-                    v.Normal = Vector3.Normalize(Vector3.TransformNormal(v.Normal, matrix));
+                    v.Normal = Vector3.Normalize(Vector3.TransformNormal(v.Normal, normalMatrix));
                     v.Tangent = Vector3.Normalize(Vector3.TransformNormal(v.Tangent, matrix));
                     v.Binormal = Vector3.Normalize(Vector3.TransformNormal(v.Binormal, matrix));
                     part.Vertices.set_Vertex(i, v);

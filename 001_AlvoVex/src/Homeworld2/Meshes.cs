@@ -43,15 +43,9 @@ namespace Homeworld2.HOD
 
         public BasicMesh() { }
 
-        // A deep copy: each part gets a material reference of its own.
         public BasicMesh(BasicMesh other) : base(other)
         {
             Visible = other.Visible;
-            for (int i = 0; i < PartCount; i++)
-            {
-                Material.Reference material = other.get_Material(i);
-                set_Material(i, new Material.Reference { Name = material.Name, Index = material.Index });
-            }
         }
 
         // Makes a vertex buffer of each part's vertices and an index buffer of each primitive group.

@@ -130,6 +130,24 @@ namespace Tests
         }
 
         [Fact]
+        public void AnimationsComeFromAndGoToTheMadBesideTheModel()
+        {
+            new HOD().Write(_Path("anim.hod"));
+            var mad = new Homeworld2.MAD.MAD();
+            mad.Animations.Add(new Homeworld2.MAD.Animation { Name = "Open doors", EndTime = 2 });
+            mad.Write(_Path("anim.mad"));
+            using (var d = new FormDriver())
+            {
+                d.Answer("Open", _Path("anim.hod"));
+                d.Form.mnuFileOpen.PerformClick();
+                Assert.Equal("Open doors", d.Get<Homeworld2.MAD.MAD>("m_MAD").Animations.Single().Name);
+                d.Answer("Save", _Path("copy.hod"));
+                d.Form.mnuFileSaveAs.PerformClick();
+            }
+            Assert.Equal(2, Homeworld2.MAD.MAD.Read(_Path("copy.mad")).Animations.Single().EndTime);
+        }
+
+        [Fact]
         public void OpenOfAForeignFileKeepsTheModelAndReports()
         {
             using (var d = new FormDriver())

@@ -6,57 +6,7 @@ namespace AlvoVex
 {
     sealed partial class HODEditorA
     {
-        private void cboMaterialTextureIndex_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void cmdBackgroundMeshesGenerateTexture_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void cmdMaterialAdd_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void cmdMaterialNoTexture_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void cmdMaterialParameterAdd_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void cmdMaterialParameterRemove_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void cmdMaterialParameterRename_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void cmdMaterialParametersFromFile_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void cmdMaterialRemove_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void cmdMaterialRename_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void cmdMaterialShaderRename_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
         }
@@ -91,46 +41,6 @@ namespace AlvoVex
             throw new NotImplementedException();
         }
 
-        private void lstMaterialParameters_Copy()
-        {
-            throw new NotImplementedException();
-        }
-
-        private void lstMaterialParameters_Cut()
-        {
-            throw new NotImplementedException();
-        }
-
-        private void lstMaterialParameters_Paste()
-        {
-            throw new NotImplementedException();
-        }
-
-        private void lstMaterialParameters_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void lstMaterials_Copy()
-        {
-            throw new NotImplementedException();
-        }
-
-        private void lstMaterials_Cut()
-        {
-            throw new NotImplementedException();
-        }
-
-        private void lstMaterials_Paste()
-        {
-            throw new NotImplementedException();
-        }
-
-        private void lstMaterials_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void lstTextures_SelectedIndexChanged(object sender, EventArgs e)
         {
             bool ok = lstTextures.SelectedIndex != -1;
@@ -152,21 +62,6 @@ namespace AlvoVex
             lblTextureDimensions.Text = Conversions.ToString(tex.Width) + " x " + Conversions.ToString(tex.Height);
             lblTextureFormat.Text = tex.Format;
             lblTextureMipCount.Text = Conversions.ToString(tex.MipLevels.Count);
-        }
-
-        private void optMaterialParameterType_CheckedChanged(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void tabMaterials_Enter(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void txtMaterialColour_Validated(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
         }
     }
 }

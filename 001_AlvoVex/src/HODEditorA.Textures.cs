@@ -11,11 +11,6 @@ namespace AlvoVex
             throw new NotImplementedException();
         }
 
-        private void cmdBackgroundMeshesGenerateTexture_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void cmdMaterialAdd_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();

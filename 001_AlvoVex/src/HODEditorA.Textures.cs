@@ -8,11 +8,6 @@ namespace AlvoVex
 {
     sealed partial class HODEditorA
     {
-        private void cmdBackgroundMeshesGenerateTexture_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void lstTextures_SelectedIndexChanged(object sender, EventArgs e)
         {
             bool ok = lstTextures.SelectedIndex != -1;

@@ -1,63 +1,221 @@
 using System;
+using System.Collections.Generic;
+using System.Diagnostics;
 using System.Windows.Forms;
+using Microsoft.DirectX;
+using Microsoft.DirectX.Direct3D;
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
+using Homeworld2.HOD;
 
 namespace AlvoVex
 {
     sealed partial class HODEditorA
     {
+        private void txtStarFieldsTStarName_TextChanged(object sender, EventArgs e)
+        {
+            // The box names the group's texture; text set while loading a group is not written.
+            if (txtStarFieldsTStarName.Focused)
+                m_HOD.StarFieldsT[cstStarFieldsT.SelectedIndex].Texture = txtStarFieldsTStarName.Text;
+        }
+
         private void cmdStarFieldsTAddStar_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
-        }
+            // Inserts a zeroed star above the current row, or at the end when there is none. The
+            // model is updated through RowsAdded.
+            Star newrow = default(Star);
+            if (cstStarFieldsT.SelectedIndex == -1)
+                return;
 
-        private void cmdStarFieldsTExport_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void cmdStarFieldsTImport_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
+            DataGridViewRow R = new DataGridViewRow();
+            R.SetValues(newrow.Position.X, newrow.Position.Y, newrow.Position.Z, newrow.Size, newrow.Colour.Red, newrow.Colour.Green, newrow.Colour.Blue, newrow.Colour.Alpha);
+            if (dgvStarFieldsT.CurrentRow == null)
+                dgvStarFieldsT.Rows.Add(R);
+            else
+                dgvStarFieldsT.Rows.Insert(dgvStarFieldsT.CurrentRow.Index, R);
         }
 
         private void cmdStarFieldsTRemoveStar_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            if (cstStarFieldsT.SelectedIndex == -1)
+                return;
+
+            List<DataGridViewRow> coll = new List<DataGridViewRow>();
+            foreach (DataGridViewRow S in dgvStarFieldsT.SelectedRows)
+                coll.Add(S);
+            // With no full rows selected, falls back to the row holding the current cell.
+            if (coll.Count == 0 && dgvStarFieldsT.CurrentRow != null)
+                coll.Add(dgvStarFieldsT.CurrentRow);
+            if (coll.Count == 0)
+                Interaction.MsgBox("No star to remove!", MsgBoxStyle.Information, Text);
+            foreach (DataGridViewRow S in coll)
+                dgvStarFieldsT.Rows.Remove(S);
+        }
+
+        private void cmdStarFieldsTImport_Click(object sender, EventArgs e)
+        {
+            var stars = new List<Star>();
+            if (!_MakeStarFieldFromTexture(stars))
+                return;
+
+            // The texture's stars replace those of the selected group.
+            m_D3DManager.RenderLoopPause();
+            StarFieldT field = m_HOD.StarFieldsT[cstStarFieldsT.SelectedIndex];
+            field.Clear();
+            for (int i = 0; i <= stars.Count - 1; i++)
+                field.Add(stars[i]);
+            m_D3DManager.RenderLoopResume();
+
+            cstStarFieldsT_SelectedIndexChanged(null, EventArgs.Empty);
+        }
+
+        private void cmdStarFieldsTExport_Click(object sender, EventArgs e)
+        {
+            StarFieldT field = m_HOD.StarFieldsT[cstStarFieldsT.SelectedIndex];
+            var stars = new List<Star>();
+            for (int i = 0; i <= field.Count - 1; i++)
+                stars.Add(field[i]);
+
+            _MakeStarFieldTexture(stars);
         }
 
         private void dgvStarFieldsT_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
-            throw new NotImplementedException();
+            if (cstStarFieldsT.SelectedIndex == -1)
+                return;
+            if (e.RowIndex == -1)
+                return;
+
+            // Rejects the edit unless the text is non-empty and numeric.
+            e.Cancel = true;
+            string newtext = Conversions.ToString(dgvStarFieldsT[e.ColumnIndex, e.RowIndex].EditedFormattedValue);
+            if (Operators.CompareString(newtext, "", false) == 0)
+                return;
+            if (!Versioned.IsNumeric(newtext))
+                return;
+            e.Cancel = false;
         }
 
         private void dgvStarFieldsT_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            throw new NotImplementedException();
+            if (cstStarFieldsT.SelectedIndex == -1)
+                return;
+            if (e.RowIndex == -1)
+                return;
+            string newtext = Conversions.ToString(dgvStarFieldsT[e.ColumnIndex, e.RowIndex].EditedFormattedValue);
+            if (Operators.CompareString(newtext, "", false) == 0)
+                return;
+            if (!Versioned.IsNumeric(newtext))
+                return;
+            float snewtext = Conversions.ToSingle(newtext);
+
+            // Colour edits keep the other channels, alpha included.
+            Star S = m_HOD.StarFieldsT[cstStarFieldsT.SelectedIndex][e.RowIndex];
+            ColorValue C = S.Colour;
+            switch (e.ColumnIndex)
+            {
+                case 0:
+                    S.Position = new Vector3(snewtext, S.Position.Y, S.Position.Z);
+                    break;
+                case 1:
+                    S.Position = new Vector3(S.Position.X, snewtext, S.Position.Z);
+                    break;
+                case 2:
+                    S.Position = new Vector3(S.Position.X, S.Position.Y, snewtext);
+                    break;
+                case 3:
+                    S.Size = snewtext;
+                    break;
+                case 4:
+                    S.Colour = new ColorValue(snewtext, C.Green, C.Blue, C.Alpha);
+                    break;
+                case 5:
+                    S.Colour = new ColorValue(C.Red, snewtext, C.Blue, C.Alpha);
+                    break;
+                case 6:
+                    S.Colour = new ColorValue(C.Red, C.Green, snewtext, C.Alpha);
+                    break;
+                case 7:
+                    S.Colour = new ColorValue(C.Red, C.Green, C.Blue, snewtext);
+                    break;
+                default:
+                    Debug.Assert(false, "Error in UI.");
+                    break;
+            }
+
+            m_HOD.StarFieldsT[cstStarFieldsT.SelectedIndex][e.RowIndex] = S;
         }
 
         private void dgvStarFieldsT_CellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
         {
-            throw new NotImplementedException();
+            if (cstStarFieldsT.SelectedIndex == -1 || e.RowIndex == -1 || e.RowIndex >= m_HOD.StarFieldsT[cstStarFieldsT.SelectedIndex].Count)
+            {
+                e.Value = 0.0f;
+                return;
+            }
+
+            Star S = m_HOD.StarFieldsT[cstStarFieldsT.SelectedIndex][e.RowIndex];
+            switch (e.ColumnIndex)
+            {
+                case 0:
+                    e.Value = S.Position.X;
+                    break;
+                case 1:
+                    e.Value = S.Position.Y;
+                    break;
+                case 2:
+                    e.Value = S.Position.Z;
+                    break;
+                case 3:
+                    e.Value = S.Size;
+                    break;
+                case 4:
+                    e.Value = Strings.FormatNumber(S.Colour.Red, 3, TriState.True, TriState.False, TriState.False);
+                    break;
+                case 5:
+                    e.Value = Strings.FormatNumber(S.Colour.Green, 3, TriState.True, TriState.False, TriState.False);
+                    break;
+                case 6:
+                    e.Value = Strings.FormatNumber(S.Colour.Blue, 3, TriState.True, TriState.False, TriState.False);
+                    break;
+                case 7:
+                    e.Value = Strings.FormatNumber(S.Colour.Alpha, 3, TriState.True, TriState.False, TriState.False);
+                    break;
+                default:
+                    Debug.Assert(false, "Error in UI.");
+                    break;
+            }
         }
 
         private void dgvStarFieldsT_KeyUp(object sender, KeyEventArgs e)
         {
-            throw new NotImplementedException();
+            if (e.KeyCode == Keys.Insert)
+            {
+                cmdStarFieldsTAddStar_Click(cmdStarFieldsTAddStar, EventArgs.Empty);
+                e.Handled = true;
+            }
+            if (e.KeyCode == Keys.Delete)
+            {
+                cmdStarFieldsTRemoveStar_Click(cmdStarFieldsTRemoveStar, EventArgs.Empty);
+                e.Handled = true;
+            }
         }
 
         private void dgvStarFieldsT_RowsAdded(object sender, DataGridViewRowsAddedEventArgs e)
         {
-            throw new NotImplementedException();
+            // Rows added while reloading the selected group are already in the model.
+            if (dgvStarFieldsT.Tag == dgvStarFieldsT)
+                return;
+            for (int i = 0; i <= e.RowCount - 1; i++)
+                m_HOD.StarFieldsT[cstStarFieldsT.SelectedIndex].Insert(e.RowIndex + i, new Star());
         }
 
         private void dgvStarFieldsT_RowsRemoved(object sender, DataGridViewRowsRemovedEventArgs e)
         {
-            throw new NotImplementedException();
-        }
-
-        private void txtStarFieldsTStarName_TextChanged(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
+            if (dgvStarFieldsT.Tag == dgvStarFieldsT)
+                return;
+            for (int i = e.RowCount - 1; i >= 0; i += -1)
+                m_HOD.StarFieldsT[cstStarFieldsT.SelectedIndex].Remove(e.RowIndex + i);
         }
     }
 }

@@ -674,7 +674,7 @@ namespace AlvoVex
                 {
                     Star S = m_HOD.StarFieldsT[cstStarFieldsT.SelectedIndex][i];
                     R[i] = new DataGridViewRow();
-                    R[i].SetValues(S.Position.X, S.Position.Y, S.Position.Z, S.Size, S.Colour.Red, S.Colour.Green, S.Colour.Blue, S.Colour.Alpha);
+                    R[i].SetValues(S.Position.X, S.Position.Y, S.Position.Z, S.Size, S.Colour.Red, S.Colour.Green, S.Colour.Blue);
                 }
                 dgvStarFieldsT.Rows.AddRange(R);
             }

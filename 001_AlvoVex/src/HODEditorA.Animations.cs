@@ -296,6 +296,7 @@ namespace AlvoVex
                 int i = sldAnimationsTime.Value;
                 Vector3 position = joint.get_KeyframePosition(i);
                 Vector3 rotation = joint.get_KeyframeRotation(i);
+                m_MAD.Time = joint.get_KeyframeTime(i);
                 txtAnimationsJointsTime.Text = Conversions.ToString(joint.get_KeyframeTime(i));
                 txtAnimationsJointsPX.Text = Conversions.ToString(position.X);
                 txtAnimationsJointsPY.Text = Conversions.ToString(position.Y);
@@ -348,10 +349,11 @@ namespace AlvoVex
                 tmrAnimationsPlay = new Timer(components) { Interval = 500 };
                 tmrAnimationsPlay.Tick += tmrAnimationsPlay_Tick;
             }
-            if (tmrAnimationsPlay.Enabled)
+            if (m_MAD.Playing)
                 cmdAnimationsPlay_LostFocus(null, EventArgs.Empty);
             else
             {
+                m_MAD.Playing = true;
                 tmrAnimationsPlay.Start();
                 cmdAnimationsPlay.Text = "Stop";
             }
@@ -360,6 +362,7 @@ namespace AlvoVex
         private void cmdAnimationsPlay_LostFocus(object sender, EventArgs e)
         {
             if (tmrAnimationsPlay == null) return;
+            m_MAD.Playing = false;
             tmrAnimationsPlay.Stop();
             cmdAnimationsPlay.Text = "Play";
         }

@@ -124,10 +124,14 @@ namespace Homeworld2.HOD
             }
         }
 
+        // A texture that cannot be written leaves no file.
         public void WriteFile(string path)
         {
-            using (var stream = File.Create(path))
+            using (var stream = new MemoryStream())
+            {
                 Write(stream);
+                File.WriteAllBytes(path, stream.ToArray());
+            }
         }
 
         // Writes a DDS file with every level for DXT formats, else a top-down TGA of level 0.

@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
+using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 
 namespace AlvoVex
@@ -125,16 +126,16 @@ namespace AlvoVex
 
         private void cmdTexturePreview_Click(object sender, EventArgs e)
         {
-            IOResult result = new IOResult();
+            // No result window here: only a texture that cannot be shown (one with no image yet)
+            // is reported.
             try
             {
                 new TexturePreview(m_HOD.Textures[lstTextures.SelectedIndex]).Show(this);
             }
             catch (Exception ex)
             {
-                Trace.TraceError(ex.ToString());
+                Interaction.MsgBox(ex.Message, MsgBoxStyle.Exclamation, Text);
             }
-            result.Show();
         }
     }
 }

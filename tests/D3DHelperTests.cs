@@ -72,7 +72,7 @@ public class D3DHelperTests
 
             manager.RenderLoopPause();
             manager.RenderLoopPause();
-            manager.Device.Transform.View = Matrix.Zero;
+            manager.Device.Transform.View = new Matrix();
             Assert.False(FrameRan(manager, 200));
             manager.RenderLoopResume();
             Assert.False(FrameRan(manager, 200));
@@ -80,7 +80,7 @@ public class D3DHelperTests
             Assert.True(FrameRan(manager, 2000));
 
             panel.Dispose();
-            manager.Device.Transform.View = Matrix.Zero;
+            manager.Device.Transform.View = new Matrix();
             Assert.False(FrameRan(manager, 200));
         }
     }

@@ -19,8 +19,6 @@ namespace Microsoft.DirectX.Direct3D
             return new ColorValue(((argb >> 16) & 255) / 255f, ((argb >> 8) & 255) / 255f, (argb & 255) / 255f, ((argb >> 24) & 255) / 255f);
         }
 
-        public static ColorValue FromColor(System.Drawing.Color c) { return FromArgb(c.ToArgb()); }
-
         // Channels are clamped to 0..1 and rounded to bytes.
         public int ToArgb()
         {

@@ -40,10 +40,6 @@ namespace Microsoft.DirectX.Direct3D
             if ((flags & ClearFlags.Target) != 0) m_ClearColor = color;
         }
 
-        public void BeginScene() { }
-
-        public void EndScene() { }
-
         public void Present()
         {
             if (Disposed || m_Control.IsDisposed || !m_Control.IsHandleCreated) return;

@@ -13,8 +13,6 @@ namespace Microsoft.DirectX
             var buffer = new byte[4];
             if (returnType == typeof(int) && Read(buffer, 0, 4) == 4)
                 return BitConverter.ToInt32(buffer, 0);
-            if (returnType == typeof(float) && Read(buffer, 0, 4) == 4)
-                return BitConverter.ToSingle(buffer, 0);
             throw new NotSupportedException("Cannot read a " + returnType.Name + " at position " + Position + ".");
         }
 

@@ -16,8 +16,6 @@ namespace Microsoft.DirectX
             get { return new Matrix { M11 = 1, M22 = 1, M33 = 1, M44 = 1 }; }
         }
 
-        public static Matrix Zero { get { return new Matrix(); } }
-
         private float this[int r, int c]
         {
             get
@@ -91,12 +89,6 @@ namespace Microsoft.DirectX
             Matrix m = Identity;
             m.M11 = c; m.M12 = s; m.M21 = -s; m.M22 = c;
             return m;
-        }
-
-        // Roll about Z first, then pitch about X, then yaw about Y.
-        public static Matrix RotationYawPitchRoll(float yaw, float pitch, float roll)
-        {
-            return RotationZ(roll) * RotationX(pitch) * RotationY(yaw);
         }
 
         public static Matrix Transpose(Matrix a)

@@ -9,18 +9,10 @@ namespace Microsoft.DirectX
 
         public Vector2(float x, float y) { X = x; Y = y; }
 
-        public float Length() { return (float)Math.Sqrt(X * X + Y * Y); }
-        public float LengthSq() { return X * X + Y * Y; }
-
         public static Vector2 operator +(Vector2 a, Vector2 b) { return new Vector2(a.X + b.X, a.Y + b.Y); }
         public static Vector2 operator -(Vector2 a, Vector2 b) { return new Vector2(a.X - b.X, a.Y - b.Y); }
         public static Vector2 operator *(float s, Vector2 v) { return new Vector2(s * v.X, s * v.Y); }
         public static Vector2 operator *(Vector2 v, float s) { return new Vector2(s * v.X, s * v.Y); }
-        public static bool operator ==(Vector2 a, Vector2 b) { return a.X == b.X && a.Y == b.Y; }
-        public static bool operator !=(Vector2 a, Vector2 b) { return !(a == b); }
-        public override bool Equals(object obj) { return obj is Vector2 && this == (Vector2)obj; }
-        public override int GetHashCode() { return X.GetHashCode() ^ Y.GetHashCode() * 31; }
-        public override string ToString() { return "X: " + X + " Y: " + Y; }
     }
 
     public struct Vector3
@@ -33,8 +25,6 @@ namespace Microsoft.DirectX
 
         public float Length() { return (float)Math.Sqrt(X * X + Y * Y + Z * Z); }
         public float LengthSq() { return X * X + Y * Y + Z * Z; }
-
-        public void Normalize() { this = Normalize(this); }
 
         public static Vector3 Normalize(Vector3 v)
         {
@@ -81,17 +71,5 @@ namespace Microsoft.DirectX
         public override bool Equals(object obj) { return obj is Vector3 && this == (Vector3)obj; }
         public override int GetHashCode() { return X.GetHashCode() ^ Y.GetHashCode() * 31 ^ Z.GetHashCode() * 961; }
         public override string ToString() { return "X: " + X + " Y: " + Y + " Z: " + Z; }
-    }
-
-    public struct Vector4
-    {
-        public float X, Y, Z, W;
-
-        public Vector4(float x, float y, float z, float w) { X = x; Y = y; Z = z; W = w; }
-
-        public static bool operator ==(Vector4 a, Vector4 b) { return a.X == b.X && a.Y == b.Y && a.Z == b.Z && a.W == b.W; }
-        public static bool operator !=(Vector4 a, Vector4 b) { return !(a == b); }
-        public override bool Equals(object obj) { return obj is Vector4 && this == (Vector4)obj; }
-        public override int GetHashCode() { return X.GetHashCode() ^ Y.GetHashCode() * 31 ^ Z.GetHashCode() * 961 ^ W.GetHashCode() * 29791; }
     }
 }

@@ -63,35 +63,8 @@ namespace AlvoVex
             if (SaveOBJFileDialog.ShowDialog() == DialogResult.Cancel)
                 return;
 
-            IOResult lIOResult = new IOResult();
             bool lReverseUVs = Interaction.MsgBox("Reverse UVs?", MsgBoxStyle.YesNo, Text) == MsgBoxResult.Yes;
-
-            m_D3DManager.RenderLoopPause();
-            mesh.Unlock();
-            // The mesh is in export layout only while the file is written.
-            _PrepareBasicMeshForExport(mesh);
-            try
-            {
-                WavefrontObject.WriteFile<BasicVertex, ushort, Material.Reference>(SaveOBJFileDialog.FileName, mesh, true, true, true, false, lReverseUVs);
-            }
-            catch (Exception ex)
-            {
-                Trace.TraceError(ex.ToString());
-            }
-            _UnPrepareBasicMeshForExport(mesh);
-            mesh.Lock(m_D3DManager.Device);
-            m_D3DManager.RenderLoopResume();
-
-            lIOResult.Show();
-        }
-
-        // Fills a parent combobox with every joint under Root.
-        private void _FillEngineParents(ComboBox.ObjectCollection parents)
-        {
-            Joint[] allJoints = m_HOD.Root.ToArray();
-            parents.Clear();
-            for (int i = 0; i <= allJoints.Length - 1; i++)
-                parents.Add(allJoints[i].Name);
+            _WriteMeshToObj(mesh, true, false, lReverseUVs);
         }
 
         private void tabEngineShapes_Enter(object sender, EventArgs e)
@@ -198,7 +171,7 @@ namespace AlvoVex
             if (tabMain.Tag == tabMain)
                 return;
 
-            _FillEngineParents(cboEngineGlowsParent.Items);
+            _FillJointNames(cboEngineGlowsParent.Items);
 
             var glows = cstEngineGlows.Items;
             glows.Clear();
@@ -366,7 +339,7 @@ namespace AlvoVex
             if (tabMain.Tag == tabMain)
                 return;
 
-            _FillEngineParents(cboEngineBurnsParent.Items);
+            _FillJointNames(cboEngineBurnsParent.Items);
 
             var burns = cstEngineBurns.Items;
             burns.Clear();

@@ -1,8 +1,10 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using D3DHelper;
+using GenericMesh.Translators;
 using Homeworld2.HOD;
 using Homeworld2.MAD;
 using Microsoft.DirectX;
@@ -89,6 +91,37 @@ namespace AlvoVex
                 int index = m_HOD.Materials.FindIndex(m => string.Compare(m.Name, name, true) == 0);
                 mesh.set_Material(i, new Material.Reference { Index = index, Name = name });
             }
+        }
+
+        // Fills a parent combobox with every joint under Root.
+        private void _FillJointNames(ComboBox.ObjectCollection parents)
+        {
+            Joint[] allJoints = m_HOD.Root.ToArray();
+            parents.Clear();
+            for (int i = 0; i <= allJoints.Length - 1; i++)
+                parents.Add(allJoints[i].Name);
+        }
+
+        // Writes the mesh, in export layout and with the render loop paused, to the OBJ file chosen
+        // in SaveOBJFileDialog; an error is listed by IOResult.
+        private void _WriteMeshToObj(BasicMesh mesh, bool writeTexCoords, bool writeColours, bool reverseUVs)
+        {
+            IOResult lIOResult = new IOResult();
+            m_D3DManager.RenderLoopPause();
+            mesh.Unlock();
+            _PrepareBasicMeshForExport(mesh);
+            try
+            {
+                WavefrontObject.WriteFile(SaveOBJFileDialog.FileName, mesh, true, writeTexCoords, true, writeColours, reverseUVs);
+            }
+            catch (Exception ex)
+            {
+                Trace.TraceError(ex.ToString());
+            }
+            _UnPrepareBasicMeshForExport(mesh);
+            mesh.Lock(m_D3DManager.Device);
+            m_D3DManager.RenderLoopResume();
+            lIOResult.Show();
         }
 
         private void _SetBasicMeshVertexMasks(BasicMesh mesh, VertexMasks masks)

@@ -4,6 +4,8 @@ using System.IO;
 using System.Linq;
 using Microsoft.DirectX;
 using Microsoft.DirectX.Direct3D;
+using static Homeworld2.IFFChunk;
+using static Homeworld2.IFFWriter;
 
 namespace Homeworld2.HOD
 {
@@ -161,10 +163,6 @@ namespace Homeworld2.HOD
                     break;
             }
         }
-
-        private static string ReadString(BinaryReader r) { return IFFChunk.ReadString(r); }
-
-        private static Vector3 ReadVector(BinaryReader r) { return new Vector3(r.ReadSingle(), r.ReadSingle(), r.ReadSingle()); }
 
         private static ColorValue ReadColour(BinaryReader r) { return new ColorValue(r.ReadSingle(), r.ReadSingle(), r.ReadSingle(), r.ReadSingle()); }
 
@@ -377,13 +375,6 @@ namespace Homeworld2.HOD
             w.Push(id);
             write();
             w.Pop();
-        }
-
-        private static void WriteVector(BinaryWriter b, Vector3 v)
-        {
-            b.Write(v.X);
-            b.Write(v.Y);
-            b.Write(v.Z);
         }
 
         private static void WriteColour(BinaryWriter b, ColorValue c)

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
+using Microsoft.DirectX;
 
 namespace Homeworld2
 {
@@ -72,6 +73,11 @@ namespace Homeworld2
                 throw new InvalidDataException("The file is cut short: a string of " + length + " bytes does not fit its chunk.");
             return Encoding.ASCII.GetString(reader.ReadBytes(length));
         }
+
+        public static Vector3 ReadVector(BinaryReader reader)
+        {
+            return new Vector3(reader.ReadSingle(), reader.ReadSingle(), reader.ReadSingle());
+        }
     }
 
     // Writes an IFF chunk tree into a file: Push opens a chunk, the data goes through Writer,
@@ -108,6 +114,13 @@ namespace Homeworld2
         {
             Writer.Write(value.Length);
             Writer.Write(Encoding.ASCII.GetBytes(value));
+        }
+
+        public static void WriteVector(BinaryWriter writer, Vector3 value)
+        {
+            writer.Write(value.X);
+            writer.Write(value.Y);
+            writer.Write(value.Z);
         }
 
         public void Dispose() { Writer.Dispose(); }

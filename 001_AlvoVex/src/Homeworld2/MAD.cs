@@ -55,7 +55,7 @@ namespace Homeworld2.MAD
                             var joint = new AnimationJoint { Name = IFFChunk.ReadString(reader) };
                             int count = reader.ReadInt32();
                             for (int i = 0; i < count; i++)
-                                joint.AddKeyframe(reader.ReadDouble(), ReadVector(reader), ReadVector(reader));
+                                joint.AddKeyframe(reader.ReadDouble(), IFFChunk.ReadVector(reader), IFFChunk.ReadVector(reader));
                             animation.Joints.Add(joint);
                         }
                     }
@@ -67,11 +67,6 @@ namespace Homeworld2.MAD
                 mad.Animations.Add(animation);
             }
             return mad;
-        }
-
-        private static Vector3 ReadVector(BinaryReader reader)
-        {
-            return new Vector3(reader.ReadSingle(), reader.ReadSingle(), reader.ReadSingle());
         }
 
         public void Write(string path)
@@ -97,10 +92,9 @@ namespace Homeworld2.MAD
                         w.Write(joint.KeyframeCount);
                         for (int i = 0; i < joint.KeyframeCount; i++)
                         {
-                            Vector3 p = joint.get_KeyframePosition(i), r = joint.get_KeyframeRotation(i);
                             w.Write(joint.get_KeyframeTime(i));
-                            w.Write(p.X); w.Write(p.Y); w.Write(p.Z);
-                            w.Write(r.X); w.Write(r.Y); w.Write(r.Z);
+                            IFFWriter.WriteVector(w, joint.get_KeyframePosition(i));
+                            IFFWriter.WriteVector(w, joint.get_KeyframeRotation(i));
                         }
                         iff.Pop();
                     }

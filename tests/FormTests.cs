@@ -92,6 +92,16 @@ namespace Tests
                 Assert.Equal("Homeworld2 Multi Mesh File", d.Get<HOD>("m_HOD").Name);
                 Assert.Empty(d.Get<HOD>("m_HOD").MultiMeshes);
                 Assert.NotNull(d.Get<Homeworld2.MAD.MAD>("m_MAD"));
+
+                // Exit ends the program: only the box that has the focus may refuse and hold it.
+                d.ShowTab(f.tabNavLights);
+                f.cmdNavLightsAdd.PerformClick();
+                d.Type(f.txtNavLightsSize, "x");
+                f.mnuFileExit.PerformClick();
+                Assert.False(f.IsDisposed);
+                d.Type(f.txtNavLightsSize, "1");
+                f.mnuFileExit.PerformClick();
+                Assert.True(f.IsDisposed);
             }
         }
 
@@ -227,6 +237,7 @@ namespace Tests
                 f.cmdGoblinsAdd.PerformClick();
                 d.Answer("OK", "Gob");
                 f.cmdGoblinsRename.PerformClick();
+                Assert.True(f.cstGoblins.GetItemChecked(0));
                 d.Answer("Open", _File("in.obj", Triangle));
                 d.Answer("No");
                 d.Answer("OK");

@@ -67,6 +67,8 @@ namespace Tests
             HOD model = _Model();
             model.MultiMeshes.Add(new MultiMesh { Name = "Body", ParentName = "Hull" });
             model.MultiMeshes.Add(new MultiMesh { Name = "Wing" });
+            for (int i = 0; i < 4; i++)
+                model.MultiMeshes[0].LOD.Add(new BasicMesh());
             using (FormDriver d = _Open(model))
             {
                 HODEditorA f = d.Form;
@@ -75,6 +77,15 @@ namespace Tests
                 Assert.Equal(new[] { "Root", "Hull" }, f.cboShipMeshesParent.Items.Cast<string>());
                 f.lstShipMeshes.SelectedIndex = 0;
                 Assert.Equal("Hull", f.cboShipMeshesParent.SelectedItem);
+
+                // Removing LOD 0 renumbers the rows, and their ticks stay those of the LODs.
+                f.cstShipMeshesLODs.Focus();
+                f.cstShipMeshesLODs.SetItemChecked(2, false);
+                f.cstShipMeshesLODs.SelectedIndex = 0;
+                f.cmdShipMeshesLODRemove.PerformClick();
+                Assert.Equal(new[] { "LOD 0", "LOD 1", "LOD 2" }, f.cstShipMeshesLODs.Items.Cast<string>());
+                Assert.Equal(new[] { true, false, true }, Enumerable.Range(0, 3).Select(f.cstShipMeshesLODs.GetItemChecked));
+                Assert.Equal(new[] { true, false, true }, d.Get<HOD>("m_HOD").MultiMeshes[0].LOD.Select(l => l.Visible));
             }
         }
 

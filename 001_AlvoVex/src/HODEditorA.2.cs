@@ -86,6 +86,7 @@ namespace AlvoVex
 				{
 					//This name is already used
 					cstGoblins.Items[cstGoblins.SelectedIndex] = name;
+					cstGoblins.SetItemChecked(cstGoblins.SelectedIndex, m_HOD.GoblinMeshes[cstGoblins.SelectedIndex].Visible);
 					Interaction.MsgBox("The name you entered is a duplicate!" + Constants.vbCrLf + "Please enter another name.", MsgBoxStyle.Exclamation, Text);
 				}
 				else
@@ -95,6 +96,7 @@ namespace AlvoVex
 			}
 			m_HOD.GoblinMeshes[cstGoblins.SelectedIndex].Name = inputValue;
 			cstGoblins.Items[cstGoblins.SelectedIndex] = inputValue;
+			cstGoblins.SetItemChecked(cstGoblins.SelectedIndex, m_HOD.GoblinMeshes[cstGoblins.SelectedIndex].Visible);
 			// Called with a null sender to refresh the detail controls for the renamed mesh.
 			cstGoblins_SelectedIndexChanged(null, EventArgs.Empty);
 
@@ -548,7 +550,10 @@ namespace AlvoVex
 			if (string.Compare(m_HOD.Name, "Homeworld2 Wireframe Mesh File", false) == 0)
 			{
 				for (int i = 0; i <= cstUIMeshes.Items.Count - 1; i += 1)
+				{
 					cstUIMeshes.Items[i] = "Wireframe Mesh " + Conversions.ToString(i);
+					cstUIMeshes.SetItemChecked(i, m_HOD.get_SimpleMeshVisible(i));
+				}
 			}
 		}
 
@@ -575,6 +580,7 @@ namespace AlvoVex
 				{
 					//This name is already used
 					cstUIMeshes.Items[cstUIMeshes.SelectedIndex] = name;
+					cstUIMeshes.SetItemChecked(cstUIMeshes.SelectedIndex, m_HOD.get_SimpleMeshVisible(cstUIMeshes.SelectedIndex));
 					Interaction.MsgBox("The name you entered is a duplicate!" + Constants.vbCrLf + "Please enter another name.", MsgBoxStyle.Exclamation, Text);
 				}
 				else
@@ -584,6 +590,7 @@ namespace AlvoVex
 			}
 			m_HOD.SimpleMeshes[cstUIMeshes.SelectedIndex].Name = inputValue;
 			cstUIMeshes.Items[cstUIMeshes.SelectedIndex] = inputValue;
+			cstUIMeshes.SetItemChecked(cstUIMeshes.SelectedIndex, m_HOD.get_SimpleMeshVisible(cstUIMeshes.SelectedIndex));
 		}
 
 		private void cstUIMeshesImport_Click(object sender, EventArgs e)

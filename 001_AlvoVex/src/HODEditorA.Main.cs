@@ -40,6 +40,9 @@ namespace AlvoVex
             m_MAD = new MAD();
             _UpdateTabs();
             pbxDisplay_cmsReset_Click(null, EventArgs.Empty);
+            // Mono cancels a close when any box on the form refuses its text, .NET only when the
+            // focused one does: the close goes on unless that box refuses to give up the focus.
+            FormClosing += (sender, e) => e.Cancel = ActiveControl != null && !tabMain.Focus();
         }
 
         // A name differing only in case counts as present, as the rename loops expect.

@@ -337,7 +337,10 @@ namespace AlvoVex
             // Rows from the removed index on are renamed so captions stay "LOD 0..n-1": after
             // removing LOD 1 of 0,1,2, the old "LOD 2" becomes "LOD 1".
             for (int index = itemIndex; index <= num; index = unchecked(index + 1))
+            {
                 cstShipMeshesLODs.Items[index] = "LOD " + Conversions.ToString(index);
+                cstShipMeshesLODs.SetItemChecked(index, m_HOD.MultiMeshes[lstShipMeshes.SelectedIndex].get_Visible(index));
+            }
             m_D3DManager.RenderLoopResume();
         }
 

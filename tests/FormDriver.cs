@@ -40,6 +40,13 @@ namespace Tests
             Application.DoEvents();
             m_Timer.Tick += _Tick;
             m_Timer.Start();
+            Application.ThreadException += _Thrown;
+        }
+
+        // An exception in a handler run from the message loop, which mono would only print.
+        private void _Thrown(object sender, System.Threading.ThreadExceptionEventArgs e)
+        {
+            m_Unexpected.Add(e.Exception.GetType().Name + " " + e.Exception.Message);
         }
 
         // A private field of the form, such as m_HOD or m_MAD.
@@ -123,9 +130,10 @@ namespace Tests
         public void Dispose()
         {
             m_Timer.Dispose();
+            Application.ThreadException -= _Thrown;
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                 form.Dispose();
-            Assert.True(m_Unexpected.Count == 0, "Unexpected boxes: " + string.Join(", ", m_Unexpected));
+            Assert.True(m_Unexpected.Count == 0, "Unexpected boxes or exceptions: " + string.Join(", ", m_Unexpected));
             Assert.True(m_Answers.Count == 0, "Boxes that never came: " + string.Join(", ", m_Answers.Select(a => a.Item1)));
         }
     }

@@ -194,6 +194,35 @@ namespace Tests
                 f.cstStarFieldsT.SelectedIndex = 0;
                 Assert.Equal("stars.tga", f.txtStarFieldsTStarName.Text);
                 Assert.Equal(0.5, Convert.ToDouble(f.dgvStarFieldsT[7, 1].Value));
+
+                // A 16 by 8 TGA, top row first, imported and exported at its size keeps the pixels.
+                var tga = new byte[18 + 4 * 128];
+                new byte[] { 0, 0, 2, 0, 0, 0, 0, 0, 0, 0, 0, 0, 16, 0, 8, 0, 32, 0x28 }.CopyTo(tga, 0);
+                int[] starPixels = { 2 * 16 + 3, 3 * 16 + 8, 5 * 16 + 12 };
+                foreach (int pixel in starPixels)
+                    for (int b = 0; b < 4; b++)
+                        tga[18 + 4 * pixel + b] = 255;
+                File.WriteAllBytes(_Path("in.tga"), tga);
+                d.Answer("Open", _Path("in.tga"));
+                f.cmdStarFieldsTImport.PerformClick();
+                Assert.Equal(3, f.dgvStarFieldsT.RowCount);
+                d.Answer("OK", "16");
+                d.Answer("OK", "8");
+                d.Answer("Save", _Path("out.tga"));
+                f.cmdStarFieldsTExport.PerformClick();
+                var pixels = Microsoft.DirectX.Direct3D.TextureLoader.FromFile(null, _Path("out.tga")).LockRectangle(0, Microsoft.DirectX.Direct3D.LockFlags.ReadOnly);
+                Assert.Equal(starPixels, Enumerable.Range(0, 128).Where(i => (int)pixels.Read(typeof(int)) != 0));
+
+                // New while a star's alpha is being typed leaves a page that works on the next model.
+                f.dgvStarFieldsT.Focus();
+                f.dgvStarFieldsT.CurrentCell = f.dgvStarFieldsT[7, 2];
+                f.dgvStarFieldsT.BeginEdit(false);
+                f.mnuFileNew.PerformClick();
+                _Open(d, new HOD { Version = 1000 }, "bg.hod");
+                d.ShowTab(f.tabStarFieldsT);
+                f.cmdStarFieldsTAdd.PerformClick();
+                f.cmdStarFieldsTAddStar.PerformClick();
+                Assert.Equal(1, d.Get<HOD>("m_HOD").StarFieldsT.Single().Count);
             }
         }
     }

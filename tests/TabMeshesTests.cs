@@ -184,6 +184,12 @@ namespace Tests
                 _Near(1, 1, 0, _Colour(mesh, 0));
                 _Near(0, 0, 1, _Colour(mesh, 1));
                 _Near(1, 0, 0, _Colour(mesh, 2));
+
+                // A file that is no image is refused, and the colours stay.
+                d.Answer("Open", _Path("in.obj"));
+                d.Answer("OK");
+                f.cmdBackgroundMeshesRecolourizeAll.PerformClick();
+                _Near(1, 1, 0, _Colour(mesh, 0));
             }
         }
 

@@ -216,10 +216,10 @@ namespace AlvoVex
             {
                 Vector3 P = stars[i].Position;
                 Vector2 uv = new Vector2((float)(0.5 * (1.0 - Math.Atan2(P.Z, P.X) / Math.PI)), (float)(0.5 - Math.Atan2(P.Y, Math.Sqrt(P.X * P.X + P.Z * P.Z)) / Math.PI));
-                uv.X *= w;
-                uv.Y *= h;
-                // Clamps to the last pixel, so u=1.0 on a 2048-wide image maps to column 2047
-                // instead of running past the row.
+                // As the import reads them: u from 0 to 1 gives columns 0 to w-1, v rows 0 to h-1.
+                uv.X *= w - 1;
+                uv.Y *= h - 1;
+                // Rounds to the nearest pixel, kept inside the image.
                 uv.X = (float)Math.Round(Math.Max(0.0f, Math.Min((float)(w - 1), uv.X)));
                 uv.Y = (float)Math.Round(Math.Max(0.0f, Math.Min((float)(h - 1), uv.Y)));
 

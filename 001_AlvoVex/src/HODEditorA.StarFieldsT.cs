@@ -148,7 +148,8 @@ namespace AlvoVex
 
         private void dgvStarFieldsT_CellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
         {
-            if (cstStarFieldsT.SelectedIndex == -1 || e.RowIndex == -1 || e.RowIndex >= m_HOD.StarFieldsT[cstStarFieldsT.SelectedIndex].Count)
+            // New and Open replace the model before the page lets go of the grid's rows.
+            if (cstStarFieldsT.SelectedIndex == -1 || cstStarFieldsT.SelectedIndex >= m_HOD.StarFieldsT.Count || e.RowIndex == -1 || e.RowIndex >= m_HOD.StarFieldsT[cstStarFieldsT.SelectedIndex].Count)
             {
                 e.Value = 0.0f;
                 return;

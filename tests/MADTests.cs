@@ -68,6 +68,11 @@ public class MADTests
         Assert.Equal(new[] { 1.0, 2.0, 3.0 }, new[] { joint.get_KeyframeTime(0), joint.get_KeyframeTime(1), joint.get_KeyframeTime(2) });
         Assert.Equal(new Vector3(0, 0, 0), joint.get_KeyframePosition(2));
         Assert.Equal(new Vector3(1, 0, 0), joint.get_KeyframePosition(0));
+
+        // Given the time of another, it comes first among those of its time, where the form looks.
+        joint.set_KeyframeTime(2, 1);
+        Assert.Equal(new Vector3(0, 0, 0), joint.get_KeyframePosition(0));
+        Assert.Equal(new[] { 1.0, 1.0, 2.0 }, new[] { joint.get_KeyframeTime(0), joint.get_KeyframeTime(1), joint.get_KeyframeTime(2) });
     }
 
     [Fact]

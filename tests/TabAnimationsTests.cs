@@ -55,6 +55,9 @@ namespace Tests
             {
                 HODEditorA f = d.Form;
                 f.cmdAnimationsAdd.PerformClick();
+                // A negative time is refused by the box and not stored.
+                d.Type(f.txtAnimationsST, "-2");
+                Assert.Equal(0, d.Get<MAD>("m_MAD").Animations[0].StartTime);
                 d.Type(f.txtAnimationsST, "0.5");
                 d.Type(f.txtAnimationsET, "2");
                 d.Type(f.txtAnimationsLST, "1");
@@ -115,6 +118,13 @@ namespace Tests
                 Application.DoEvents();
                 Assert.Equal("Play", f.cmdAnimationsPlay.Text);
                 Assert.False(d.Get<MAD>("m_MAD").Playing);
+
+                // With every animation removed, Save leaves no .mad for Open to bring them back.
+                f.cmdAnimationsRemove.PerformClick();
+                f.mnuFileSave.PerformClick();
+                d.Answer("Open", path);
+                f.mnuFileOpen.PerformClick();
+                Assert.Empty(d.Get<MAD>("m_MAD").Animations);
             }
         }
 

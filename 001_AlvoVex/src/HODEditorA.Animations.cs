@@ -161,6 +161,9 @@ namespace AlvoVex
             if (!Versioned.IsNumeric(txt.Text))
                 return;
             double value = Conversions.ToDouble(txt.Text);
+            // The boxes' validator refuses a negative time.
+            if (value < 0)
+                return;
 
             Animation anim = m_MAD.Animations[lstAnimations.SelectedIndex];
             if (ReferenceEquals(sender, txtAnimationsST))

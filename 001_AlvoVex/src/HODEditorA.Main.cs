@@ -166,6 +166,7 @@ namespace AlvoVex
             {
                 m_HOD.Write(fileName);
                 if (m_MAD.Animations.Count != 0) m_MAD.Write(Path.ChangeExtension(fileName, ".mad"));
+                else File.Delete(Path.ChangeExtension(fileName, ".mad"));
                 m_FileName = fileName;
             }
             catch (Exception ex)

@@ -152,12 +152,15 @@ namespace Homeworld2.MAD
 
         public double get_KeyframeTime(int index) { return m_Keyframes[index].Time; }
 
-        // Moves the keyframe to its place in time order.
+        // Moves the keyframe to its place in time order, first among those of its time, where
+        // the form looks for it after setting the time.
         public void set_KeyframeTime(int index, double time)
         {
             Keyframe k = m_Keyframes[index];
             m_Keyframes.RemoveAt(index);
-            AddKeyframe(time, k.Position, k.Rotation);
+            k.Time = time;
+            int at = m_Keyframes.FindIndex(other => other.Time >= time);
+            m_Keyframes.Insert(at < 0 ? m_Keyframes.Count : at, k);
         }
 
         public Vector3 get_KeyframePosition(int index) { return m_Keyframes[index].Position; }

@@ -104,64 +104,7 @@ namespace AlvoVex
 
 		private void cmdGoblinsImport_Click(Object sender, EventArgs e)
 		{
-
-			if (this.OpenOBJFileDialog.ShowDialog() == DialogResult.Cancel)
-			{
-				return;
-			}
-
-			IOResult lIOResult = new IOResult();
-			HOD.BasicMesh newMesh = new HOD.BasicMesh();
-			bool lReverseUVs = (Interaction.MsgBox("Reverse UVs?", MsgBoxStyle.YesNo, this.Text) == MsgBoxResult.Yes);
-
-			try
-			{
-				GenericMesh.Translators.WavefrontObject.ReadFile<HOD.BasicVertex, ushort, HOD.Material.Reference>(OpenOBJFileDialog.FileName, newMesh, lReverseUVs);
-				newMesh.Validate();
-			}
-			catch (Exception ex)
-			{
-				Trace.TraceError(ex.ToString());
-
-				// If reading or validation fails, the partial mesh is emptied and dropped, and the
-				// selected mesh is left as it was.
-				newMesh.RemoveAll();
-				newMesh = null;
-			}
-
-			if (newMesh != null)
-			{
-				//swap the meshes
-				m_D3DManager.RenderLoopPause();
-				m_HOD.GoblinMeshes[cstGoblins.SelectedIndex].Mesh.Unlock();
-				newMesh.CopyTo(m_HOD.GoblinMeshes[cstGoblins.SelectedIndex].Mesh);
-				// The imported data is put back into the in-editor layout, as after an export, and
-				// the vertex masks are set to position, normal and both UV sets.
-				this._UnPrepareBasicMeshForExport(m_HOD.GoblinMeshes[cstGoblins.SelectedIndex].Mesh);
-				this._SetBasicMeshVertexMasks(
-					m_HOD.GoblinMeshes[cstGoblins.SelectedIndex].Mesh,
-					(HOD.VertexMasks.Position | HOD.VertexMasks.Normal | HOD.VertexMasks.PrimaryUV | HOD.VertexMasks.SecondaryUV));
-
-				m_HOD.GoblinMeshes[cstGoblins.SelectedIndex].Mesh.Lock(m_D3DManager.Device);
-				m_D3DManager.RenderLoopResume();
-
-				//Loop all material sets and prompt to replace them based off the default material
-				for (int i = 0; i <= newMesh.PartCount - 1; i += 1)
-				{
-					MaterialSubstitute substituteMaterial = new MaterialSubstitute(
-						i,
-						m_HOD.GoblinMeshes[cstGoblins.SelectedIndex].Mesh,
-						m_HOD,
-						newMesh.get_Material(i).Name);
-
-					substituteMaterial.ShowDialog();
-				}
-
-				newMesh.RemoveAll();
-				newMesh = null;
-			}
-
-			lIOResult.Show();
+			_ImportBasicMesh(m_HOD.GoblinMeshes[cstGoblins.SelectedIndex].Mesh);
 		}
 
 		private void cmdGoblinsExport_Click(Object sender, EventArgs e)

@@ -11,8 +11,8 @@ namespace AlvoVex
 {
     sealed partial class HODEditorA
     {
-        // Engine shapes and glows import and export their meshes as goblin meshes do.
-        private void _ImportEngineMesh(BasicMesh target)
+        // Goblins, engine shapes and engine glows import their meshes from OBJ the same way.
+        private void _ImportBasicMesh(BasicMesh target)
         {
             if (OpenOBJFileDialog.ShowDialog() == DialogResult.Cancel)
                 return;
@@ -158,7 +158,7 @@ namespace AlvoVex
 
         private void cmdEngineShapesImport_Click(object sender, EventArgs e)
         {
-            _ImportEngineMesh(m_HOD.EngineShapes[cstEngineShapes.SelectedIndex].Mesh);
+            _ImportBasicMesh(m_HOD.EngineShapes[cstEngineShapes.SelectedIndex].Mesh);
         }
 
         private void cmdEngineShapesExport_Click(object sender, EventArgs e)
@@ -305,7 +305,7 @@ namespace AlvoVex
 
         private void cmdEngineGlowsImport_Click(object sender, EventArgs e)
         {
-            _ImportEngineMesh(m_HOD.EngineGlows[cstEngineGlows.SelectedIndex].Mesh);
+            _ImportBasicMesh(m_HOD.EngineGlows[cstEngineGlows.SelectedIndex].Mesh);
         }
 
         private void cmdEngineGlowsExport_Click(object sender, EventArgs e)

@@ -183,6 +183,19 @@ namespace Tests
                 f.cmdAnimationsJointsRemove.PerformClick();
                 Assert.Empty(f.lstAnimationsJoints.Items);
                 Assert.False(f.cmdAnimationsJointsAddKeyframe.Enabled);
+
+                // New with a typed keyframe time in the focused box writes it to the old model only.
+                d.Answer("OK", "Root");
+                f.cmdAnimationsJointsAdd.PerformClick();
+                f.cmdAnimationsJointsAddKeyframe.PerformClick();
+                d.Type(f.txtAnimationsJointsTime, "0.75");
+                AnimationJoint old = _Joint(d, 2);
+                f.mnuFileNew.PerformClick();
+                Assert.Equal(0.75, old.get_KeyframeTime(0));
+                Assert.Empty(d.Get<MAD>("m_MAD").Animations);
+                f.tspMode.SelectedItem = "Animation";
+                d.ShowTab(f.tabAnimations);
+                Assert.Empty(f.lstAnimations.Items);
             }
         }
     }

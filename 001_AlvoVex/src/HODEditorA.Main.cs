@@ -145,6 +145,8 @@ namespace AlvoVex
         // meshes change hands, and resets the tabs and the view.
         private void _SetModel(HOD hod, MAD mad, string fileName)
         {
+            // The focused box writes its text to the model it was filled from before that goes.
+            tabMain.Select();
             m_D3DManager.RenderLoopPause();
             m_HOD.UnlockMeshes();
             m_HOD = hod;
@@ -153,7 +155,7 @@ namespace AlvoVex
             m_D3DManager.RenderLoopResume();
             m_FileName = fileName;
             // Under mono, taking away the tab page that holds the focus fails, so the focus goes to
-            // the tab control first.
+            // the tab control first, again, as a handler of the box left above may have put it back.
             tabMain.Select();
             _UpdateTabs();
             pbxDisplay_cmsReset_Click(null, EventArgs.Empty);

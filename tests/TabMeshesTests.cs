@@ -137,6 +137,15 @@ namespace Tests
                 Assert.Equal(0.7071f, Math.Abs(n.X), 3);
                 Assert.Equal(-n.X, n.Y, 3);
                 Assert.Equal(0, n.Z, 3);
+
+                // A cut mesh pasted back keeps its name; a copy pasted beside it takes a number.
+                f.cstUIMeshes.Focus();
+                f.mnuEditCut.PerformClick();
+                f.mnuEditPaste.PerformClick();
+                f.cstUIMeshes.SelectedIndex = 0;
+                f.mnuEditCopy.PerformClick();
+                f.mnuEditPaste.PerformClick();
+                Assert.Equal(new[] { "UI Mesh 1", "UI Mesh 12" }, d.Get<HOD>("m_HOD").SimpleMeshes.Select(m => m.Name));
             }
         }
 

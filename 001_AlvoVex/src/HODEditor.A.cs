@@ -744,7 +744,9 @@ namespace AlvoVex
             // list entry don't change the clipboard. Cut removes the texture from the model and
             // from the list at the same index, keeping them aligned.
             mnuEditClipboard = new Homeworld2.HOD.Texture(m_HOD.Textures[i]);
+            m_D3DManager.RenderLoopPause();
             m_HOD.Textures.RemoveAt(i);
+            m_D3DManager.RenderLoopResume();
             lstTextures.Items.RemoveAt(i);
         }
         private void lstTextures_Copy()

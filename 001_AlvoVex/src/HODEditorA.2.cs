@@ -368,7 +368,9 @@ namespace AlvoVex
 			// The clipboard keeps its own SimpleMesh built from the selected one, so later edits
 			// to the list entry do not reach the clipboard.
 			mnuEditClipboard = new HOD.SimpleMesh(m_HOD.SimpleMeshes[index]);
+			m_D3DManager.RenderLoopPause();
 			m_HOD.SimpleMeshes.RemoveAt(index);
+			m_D3DManager.RenderLoopResume();
 			cstUIMeshes.Items.RemoveAt(index);
 		}
 
@@ -407,7 +409,7 @@ namespace AlvoVex
 					//we don't have an item that matches the wanted name
 					//append to the end
 					m_HOD.SimpleMeshes.Add(mesh);
-					cstUIMeshes.Items.Add(mesh, m_HOD.get_SimpleMeshVisible(m_HOD.SimpleMeshes.Count - 1));
+					cstUIMeshes.Items.Add(mesh.ToString(), m_HOD.get_SimpleMeshVisible(m_HOD.SimpleMeshes.Count - 1));
 				}
 				else
 				{

@@ -218,6 +218,8 @@ namespace AlvoVex
 			txtNavlightsColourR.Text = Conversions.ToString(m_HOD.NavLights[cstNavLights.SelectedIndex].Colour.Red);
 			txtNavlightsColourG.Text = Conversions.ToString(m_HOD.NavLights[cstNavLights.SelectedIndex].Colour.Green);
 			txtNavlightsColourB.Text = Conversions.ToString(m_HOD.NavLights[cstNavLights.SelectedIndex].Colour.Blue);
+			_NavLightFillImage(pbxNavLightsSample.Image, m_HOD.NavLights[cstNavLights.SelectedIndex].Colour.Red, m_HOD.NavLights[cstNavLights.SelectedIndex].Colour.Green, m_HOD.NavLights[cstNavLights.SelectedIndex].Colour.Blue);
+			pbxNavLightsSample.Refresh();
 		}
 
 		private void cboNavLightsName_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -334,7 +336,9 @@ namespace AlvoVex
             int markerIndex = cstMarkers.SelectedIndex;
 			mnuEditClipboard = new Homeworld2.HOD.Marker(m_HOD.Markers[markerIndex]);
 
+            m_D3DManager.RenderLoopPause();
             m_HOD.Markers.RemoveAt(markerIndex);
+            m_D3DManager.RenderLoopResume();
             cstMarkers.Items.RemoveAt(markerIndex);
 		}
 
@@ -555,7 +559,9 @@ namespace AlvoVex
             int selIndex = cstDockpaths.SelectedIndex;
             mnuEditClipboard = new Homeworld2.HOD.Dockpath(m_HOD.Dockpaths[selIndex]);
 
+            m_D3DManager.RenderLoopPause();
             m_HOD.Dockpaths.RemoveAt(selIndex);
+            m_D3DManager.RenderLoopResume();
             cstDockpaths.Items.RemoveAt(selIndex);
         }
 

@@ -49,6 +49,7 @@ namespace AlvoVex
                 {
                     MaterialSubstitute substituteMaterial = new MaterialSubstitute(i, target, m_HOD, newMesh.get_Material(i).Name);
                     substituteMaterial.ShowDialog();
+                    substituteMaterial.Dispose();
                 }
 
                 newMesh.RemoveAll();
@@ -88,7 +89,9 @@ namespace AlvoVex
 
             int iItem = cstEngineShapes.SelectedIndex;
             mnuEditClipboard = new EngineShape(m_HOD.EngineShapes[iItem]);
+            m_D3DManager.RenderLoopPause();
             m_HOD.EngineShapes.RemoveAt(iItem);
+            m_D3DManager.RenderLoopResume();
             cstEngineShapes.Items.RemoveAt(iItem);
         }
 
@@ -189,7 +192,9 @@ namespace AlvoVex
 
             int iItem = cstEngineGlows.SelectedIndex;
             mnuEditClipboard = new EngineGlow(m_HOD.EngineGlows[iItem]);
+            m_D3DManager.RenderLoopPause();
             m_HOD.EngineGlows.RemoveAt(iItem);
+            m_D3DManager.RenderLoopResume();
             cstEngineGlows.Items.RemoveAt(iItem);
         }
 
@@ -357,7 +362,9 @@ namespace AlvoVex
 
             int iItem = cstEngineBurns.SelectedIndex;
             mnuEditClipboard = new EngineBurn(m_HOD.EngineBurns[iItem]);
+            m_D3DManager.RenderLoopPause();
             m_HOD.EngineBurns.RemoveAt(iItem);
+            m_D3DManager.RenderLoopResume();
             cstEngineBurns.Items.RemoveAt(iItem);
         }
 

@@ -44,7 +44,9 @@ namespace AlvoVex
 			// The clipboard gets a new Light built from the selected one, not the object still
 			// held in the model.
 			this.mnuEditClipboard = new Light(this.m_HOD.Lights[selectedIndex]);
+			this.m_D3DManager.RenderLoopPause();
 			this.m_HOD.Lights.RemoveAt(selectedIndex);
+			this.m_D3DManager.RenderLoopResume();
 			cstLights.Items.RemoveAt(selectedIndex);
 		}
 		private void cstLights_Copy()

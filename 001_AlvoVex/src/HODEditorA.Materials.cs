@@ -42,7 +42,9 @@ namespace AlvoVex
 
             int i = lstMaterials.SelectedIndex;
             mnuEditClipboard = new Material(m_HOD.Materials[i]);
+            m_D3DManager.RenderLoopPause();
             m_HOD.Materials.RemoveAt(i);
+            m_D3DManager.RenderLoopResume();
             lstMaterials.Items.RemoveAt(i);
         }
         private void lstMaterials_Copy()
@@ -161,7 +163,9 @@ namespace AlvoVex
 
             int i = lstMaterialParameters.SelectedIndex;
             mnuEditClipboard = new Material.Parameter(_SelectedMaterialParameter());
+            m_D3DManager.RenderLoopPause();
             m_HOD.Materials[lstMaterials.SelectedIndex].Parameters.RemoveAt(i);
+            m_D3DManager.RenderLoopResume();
             lstMaterialParameters.Items.RemoveAt(i);
         }
         private void lstMaterialParameters_Copy()

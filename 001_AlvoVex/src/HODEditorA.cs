@@ -238,10 +238,16 @@ namespace AlvoVex
             // The clipboard holds a new BasicMesh built from the LOD, not the list entry itself.
             mnuEditClipboard = new BasicMesh(m_HOD.MultiMeshes[iMesh].LOD[iLOD]);
             // delete from Mesh & ListBox too
+            m_D3DManager.RenderLoopPause();
             m_HOD.MultiMeshes[iMesh].LOD.RemoveAt(iLOD);
-            // Remaining LOD rows keep their old "LOD n" captions here; only the Remove button
-            // renumbers them.
+            m_D3DManager.RenderLoopResume();
+            // The rows after it are renumbered, as the Remove button does.
             cstShipMeshesLODs.Items.RemoveAt(iLOD);
+            for (int index = iLOD; index < cstShipMeshesLODs.Items.Count; index++)
+            {
+                cstShipMeshesLODs.Items[index] = "LOD " + Conversions.ToString(index);
+                cstShipMeshesLODs.SetItemChecked(index, m_HOD.MultiMeshes[iMesh].get_Visible(index));
+            }
         }
 
         private void cstShipMeshesLODs_Copy()
@@ -422,6 +428,7 @@ namespace AlvoVex
                         importedMesh.get_Material(index).Name
                     );
                     substituteDialog.ShowDialog();
+                    substituteDialog.Dispose();
                 }
 
                 // We've finished with `importedMesh`, so we dispose of it
@@ -552,7 +559,9 @@ namespace AlvoVex
             // The clipboard holds a new GoblinMesh built from the goblin, so later edits to the
             // list do not change it.
             mnuEditClipboard = new GoblinMesh(m_HOD.GoblinMeshes[iItem]);
+            m_D3DManager.RenderLoopPause();
             m_HOD.GoblinMeshes.RemoveAt(iItem);
+            m_D3DManager.RenderLoopResume();
             cstGoblins.Items.RemoveAt(iItem);
         }
 

@@ -237,17 +237,9 @@ namespace AlvoVex
             int iLOD = cstShipMeshesLODs.SelectedIndex;
             // The clipboard holds a new BasicMesh built from the LOD, not the list entry itself.
             mnuEditClipboard = new BasicMesh(m_HOD.MultiMeshes[iMesh].LOD[iLOD]);
-            // delete from Mesh & ListBox too
-            m_D3DManager.RenderLoopPause();
-            m_HOD.MultiMeshes[iMesh].LOD.RemoveAt(iLOD);
-            m_D3DManager.RenderLoopResume();
-            // The rows after it are renumbered, as the Remove button does.
-            cstShipMeshesLODs.Items.RemoveAt(iLOD);
-            for (int index = iLOD; index < cstShipMeshesLODs.Items.Count; index++)
-            {
-                cstShipMeshesLODs.Items[index] = "LOD " + Conversions.ToString(index);
-                cstShipMeshesLODs.SetItemChecked(index, m_HOD.MultiMeshes[iMesh].get_Visible(index));
-            }
+            // delete from Mesh & ListBox too, as the Remove button does: the render loop is
+            // paused and the rows after it are renumbered
+            cmdShipMeshesLODRemove_Click(null, EventArgs.Empty);
         }
 
         private void cstShipMeshesLODs_Copy()

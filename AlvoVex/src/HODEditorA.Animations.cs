@@ -128,7 +128,7 @@ namespace AlvoVex
             while (true)
             {
                 newName = Interaction.InputBox("Enter new name for animation: ", Text, oldName, -1, -1);
-                if (Operators.CompareString(newName, "", false) == 0)
+                if (string.IsNullOrEmpty(newName))
                     return;
                 if (string.Compare(oldName, newName, true) == 0)
                 {
@@ -156,7 +156,7 @@ namespace AlvoVex
             TextBox txt = (TextBox)sender;
             if (!txt.Focused)
                 return;
-            if (Operators.CompareString(txt.Text, "", false) == 0)
+            if (string.IsNullOrEmpty(txt.Text))
                 return;
             if (!Versioned.IsNumeric(txt.Text))
                 return;
@@ -215,7 +215,7 @@ namespace AlvoVex
             while (true)
             {
                 name = Interaction.InputBox("Enter name of joint to animate (" + string.Join(", ", free) + "): ", Text, free[0], -1, -1);
-                if (Operators.CompareString(name, "", false) == 0)
+                if (string.IsNullOrEmpty(name))
                     return;
                 int i = free.FindIndex(n => string.Compare(n, name, true) == 0);
                 if (i != -1)
@@ -316,7 +316,7 @@ namespace AlvoVex
             TextBox txt = (TextBox)sender;
             if (!txt.Focused)
                 return;
-            if (Operators.CompareString(txt.Text, "", false) == 0)
+            if (string.IsNullOrEmpty(txt.Text))
                 return;
             if (!Versioned.IsNumeric(txt.Text))
                 return;

@@ -16,18 +16,18 @@ namespace AlvoVex
 			// Refreshes the dockpath page from the selection: with no selection every field is
 			// cleared and disabled, otherwise it loads the chosen path. Indices into cstDockpaths
 			// must match m_HOD.Dockpaths one to one.
-			bool flag = cstDockpaths.SelectedIndex != -1;
-			this.cmdDockpathsRemove.Enabled = flag;
-			this.cmdDockpathsRename.Enabled = flag;
-			this.cmdDockpathsKeyframesAdd.Enabled = flag;
-			this.txtDockpathsParentName.Enabled = flag;
-			this.txtDockpathsGlobalTolerance.Enabled = flag;
-			this.txtDockpathsDockFamilies.Enabled = flag;
-			this.txtDockpathsLinkedPaths.Enabled = flag;
-			this.chkDockpathsExitPath.Enabled = flag;
-			this.chkDockpathsLatchPath.Enabled = flag;
-			this.chkDockpathsUseAnim.Enabled = flag;
-			this.sldDockpathsKeyframe.Enabled = flag;
+			bool enabled = cstDockpaths.SelectedIndex != -1;
+			this.cmdDockpathsRemove.Enabled = enabled;
+			this.cmdDockpathsRename.Enabled = enabled;
+			this.cmdDockpathsKeyframesAdd.Enabled = enabled;
+			this.txtDockpathsParentName.Enabled = enabled;
+			this.txtDockpathsGlobalTolerance.Enabled = enabled;
+			this.txtDockpathsDockFamilies.Enabled = enabled;
+			this.txtDockpathsLinkedPaths.Enabled = enabled;
+			this.chkDockpathsExitPath.Enabled = enabled;
+			this.chkDockpathsLatchPath.Enabled = enabled;
+			this.chkDockpathsUseAnim.Enabled = enabled;
+			this.sldDockpathsKeyframe.Enabled = enabled;
 			if (cstDockpaths.SelectedIndex == -1)
 			{
 				this.txtDockpathsParentName.Text = "";
@@ -45,7 +45,7 @@ namespace AlvoVex
 			{
 				// The list index doubles as the index into m_HOD.Dockpaths, so list and model must
 				// stay in the same order.
-				Dockpath dockpath = this.m_HOD.Dockpaths[checked((int) cstDockpaths.SelectedIndex)];
+				Dockpath dockpath = this.m_HOD.Dockpaths[cstDockpaths.SelectedIndex];
 				this.txtDockpathsParentName.Text = dockpath.ParentName;
 				this.txtDockpathsGlobalTolerance.Text = Conversions.ToString(dockpath.Global.Tolerance);
 				this.txtDockpathsDockFamilies.Text = dockpath.Global.DockFamilies;
@@ -67,7 +67,7 @@ namespace AlvoVex
 					// Value is reset before Maximum is lowered; the TrackBar would otherwise
 					// reject a Maximum below the old Value.
 					this.sldDockpathsKeyframe.Value = 0;
-					this.sldDockpathsKeyframe.Maximum = checked(dockpath.Dockpoints.Count - 1);
+					this.sldDockpathsKeyframe.Maximum = dockpath.Dockpoints.Count - 1;
 				}
 			}
 			// Called directly so the keyframe controls follow the slider's new enabled state even
@@ -78,22 +78,22 @@ namespace AlvoVex
 		{
 			// Tries names from count+1 upward until unused, e.g. three paths with "path4" taken
 			// gives "path5".
-			int num = checked(cstDockpaths.Items.Count + 1);
+			int n = cstDockpaths.Items.Count + 1;
 			while (true)
 			{
-				string text = "path" + Conversions.ToString(num);
-				if (_ListBoxHasString(cstDockpaths.Items, text))
+				string name = "path" + Conversions.ToString(n);
+				if (_ListBoxHasString(cstDockpaths.Items, name))
 				{
-					num = checked(num + 1);
+					n++;
 				}
 				else
 				{
 					Dockpath dockpath = new Dockpath();
-					dockpath.Name = text;
+					dockpath.Name = name;
 					dockpath.ParentName = "world";
 					this.m_HOD.Dockpaths.Add(dockpath);
 					cstDockpaths.Items.Add(dockpath.ToString(), dockpath.Visible);
-					cstDockpaths.SelectedIndex = checked(cstDockpaths.Items.Count - 1);
+					cstDockpaths.SelectedIndex = cstDockpaths.Items.Count - 1;
 					break;
 				}
 			}
@@ -103,43 +103,43 @@ namespace AlvoVex
 			// The model list is changed only while the render loop is paused, so the renderer does
 			// not walk the list as an item goes.
 			this.m_D3DManager.RenderLoopPause();
-			this.m_HOD.Dockpaths.RemoveAt(checked((int) cstDockpaths.SelectedIndex));
+			this.m_HOD.Dockpaths.RemoveAt(cstDockpaths.SelectedIndex);
 			this.m_D3DManager.RenderLoopResume();
-			cstDockpaths.Items.RemoveAt(checked((int) cstDockpaths.SelectedIndex));
+			cstDockpaths.Items.RemoveAt(cstDockpaths.SelectedIndex);
 			// Selects the last remaining path; with none left this sets -1 and clears the page.
-			cstDockpaths.SelectedIndex = checked(cstDockpaths.Items.Count - 1);
+			cstDockpaths.SelectedIndex = cstDockpaths.Items.Count - 1;
 		}
 		private void cmdDockpathsRename_Click(object sender, System.EventArgs e)
 		{
 			// Keeps prompting until the name is empty (cancel), differs only in case from the old
 			// one, or is unused by the other paths.
-			string text3;
-			string text2 = this.m_HOD.Dockpaths[checked((int) cstDockpaths.SelectedIndex)].Name;
+			string newName;
+			string oldName = this.m_HOD.Dockpaths[cstDockpaths.SelectedIndex].Name;
 			while (true)
 			{
-				text3 = Interaction.InputBox("Enter new name for dockpath: ", this.Text, text2, -1, -1);
-				if (Operators.CompareString(text3, "", false) == 0)
+				newName = Interaction.InputBox("Enter new name for dockpath: ", this.Text, oldName, -1, -1);
+				if (string.IsNullOrEmpty(newName))
 				{
 					return;
 				}
 				// A case-only change is accepted without the duplicate check.
-				if (string.Compare(text2, text3, true) == 0)
+				if (string.Compare(oldName, newName, true) == 0)
 				{
-					cstDockpaths.Items[checked((int) cstDockpaths.SelectedIndex)] = "";
+					cstDockpaths.Items[cstDockpaths.SelectedIndex] = "";
 					break;
 				}
 				// The item's own text is blanked first so the duplicate search does not match the
 				// path being renamed; on a duplicate it is put back.
-				cstDockpaths.Items[checked((int) cstDockpaths.SelectedIndex)] = "";
-				if (!_ListBoxHasString(cstDockpaths.Items, text3))
+				cstDockpaths.Items[cstDockpaths.SelectedIndex] = "";
+				if (!_ListBoxHasString(cstDockpaths.Items, newName))
 				{
 					break;
 				}
-				cstDockpaths.Items[checked((int) cstDockpaths.SelectedIndex)] = text2;
+				cstDockpaths.Items[cstDockpaths.SelectedIndex] = oldName;
 				Interaction.MsgBox("The name you entered is a duplicate!\r\nPlease enter another name.", MsgBoxStyle.Exclamation, this.Text);
 			}
-			this.m_HOD.Dockpaths[checked((int) cstDockpaths.SelectedIndex)].Name = text3;
-			cstDockpaths.Items[checked((int) cstDockpaths.SelectedIndex)] = text3;
+			this.m_HOD.Dockpaths[cstDockpaths.SelectedIndex].Name = newName;
+			cstDockpaths.Items[cstDockpaths.SelectedIndex] = newName;
 			this.cstDockpaths_SelectedIndexChanged(null, System.EventArgs.Empty);
 		}
 		private void txtDockpathsString_TextChanged(object sender, System.EventArgs e)
@@ -153,15 +153,15 @@ namespace AlvoVex
 			}
 			if (sender == this.txtDockpathsParentName)
 			{
-				this.m_HOD.Dockpaths[checked((int) cstDockpaths.SelectedIndex)].ParentName = this.txtDockpathsParentName.Text;
+				this.m_HOD.Dockpaths[cstDockpaths.SelectedIndex].ParentName = this.txtDockpathsParentName.Text;
 			}
 			if (sender == this.txtDockpathsDockFamilies)
 			{
-				this.m_HOD.Dockpaths[checked((int) cstDockpaths.SelectedIndex)].Global.DockFamilies = this.txtDockpathsDockFamilies.Text;
+				this.m_HOD.Dockpaths[cstDockpaths.SelectedIndex].Global.DockFamilies = this.txtDockpathsDockFamilies.Text;
 			}
 			if (sender == this.txtDockpathsLinkedPaths)
 			{
-				this.m_HOD.Dockpaths[checked((int) cstDockpaths.SelectedIndex)].Global.LinkedPaths = this.txtDockpathsLinkedPaths.Text;
+				this.m_HOD.Dockpaths[cstDockpaths.SelectedIndex].Global.LinkedPaths = this.txtDockpathsLinkedPaths.Text;
 			}
 		}
 		private void txtDockpathsGlobalTolerance_TextChanged(object sender, System.EventArgs e)
@@ -173,7 +173,7 @@ namespace AlvoVex
 			}
 			// Empty or non-numeric text leaves the stored tolerance as it was, so partial input
 			// such as "-" does not overwrite it.
-			if (Operators.CompareString(textbox.Text, "", false) == 0)
+			if (string.IsNullOrEmpty(textbox.Text))
 			{
 				return;
 			}
@@ -181,10 +181,10 @@ namespace AlvoVex
 			{
 				return;
 			}
-			float num = Conversions.ToSingle(textbox.Text);
+			float value = Conversions.ToSingle(textbox.Text);
 			if (sender == this.txtDockpathsGlobalTolerance)
 			{
-				this.m_HOD.Dockpaths[checked((int) cstDockpaths.SelectedIndex)].Global.Tolerance = num;
+				this.m_HOD.Dockpaths[cstDockpaths.SelectedIndex].Global.Tolerance = value;
 			}
 		}
 		private void txtDockpathsString_Validated(object sender, System.EventArgs e)
@@ -198,18 +198,18 @@ namespace AlvoVex
 			{
 				return;
 			}
-			bool flag = ((CheckBox) sender).Checked;
+			bool isChecked = ((CheckBox) sender).Checked;
 			if (sender == this.chkDockpathsExitPath)
 			{
-				this.m_HOD.Dockpaths[checked((int) cstDockpaths.SelectedIndex)].Global.IsExit = flag;
+				this.m_HOD.Dockpaths[cstDockpaths.SelectedIndex].Global.IsExit = isChecked;
 			}
 			if (sender == this.chkDockpathsLatchPath)
 			{
-				this.m_HOD.Dockpaths[checked((int) cstDockpaths.SelectedIndex)].Global.IsLatch = flag;
+				this.m_HOD.Dockpaths[cstDockpaths.SelectedIndex].Global.IsLatch = isChecked;
 			}
 			if (sender == this.chkDockpathsUseAnim)
 			{
-				this.m_HOD.Dockpaths[checked((int) cstDockpaths.SelectedIndex)].Global.UseAnimation = flag;
+				this.m_HOD.Dockpaths[cstDockpaths.SelectedIndex].Global.UseAnimation = isChecked;
 			}
 		}
 		// ======================
@@ -217,30 +217,30 @@ namespace AlvoVex
 		// ======================
 		private void sldDockpathsKeyframe_ValueChanged(object sender, System.EventArgs e)
 		{
-			bool flag = this.sldDockpathsKeyframe.Enabled;
-			this.cmdDockpathsKeyframesInsert.Enabled = flag;
-			this.cmdDockpathsKeyframesRemove.Enabled = flag;
-			this.txtDockpathsKeyframePositionX.Enabled = flag;
-			this.txtDockpathsKeyframePositionY.Enabled = flag;
-			this.txtDockpathsKeyframePositionZ.Enabled = flag;
-			this.txtDockpathsKeyframeRotationX.Enabled = flag;
-			this.txtDockpathsKeyframeRotationY.Enabled = flag;
-			this.txtDockpathsKeyframeRotationZ.Enabled = flag;
-			this.txtDockpathsKeyframeTolerance.Enabled = flag;
-			this.txtDockpathsKeyframeMaxSpeed.Enabled = flag;
-			this.chkDockpathsKeyframeUseRotation.Enabled = flag;
-			this.chkDockpathsKeyframeDropFocus.Enabled = flag;
-			this.chkDockpathsKeyframeCheckRotation.Enabled = flag;
-			this.chkDockpathsKeyframeForceCloseBehaviour.Enabled = flag;
-			this.chkDockpathsKeyframePlayerInControl.Enabled = flag;
-			this.chkDockpathsKeyframeQueueOrigin.Enabled = flag;
-			this.chkDockpathsKeyframeUseClipPlane.Enabled = flag;
-			this.chkDockpathsKeyframeClearReservation.Enabled = flag;
+			bool enabled = this.sldDockpathsKeyframe.Enabled;
+			this.cmdDockpathsKeyframesInsert.Enabled = enabled;
+			this.cmdDockpathsKeyframesRemove.Enabled = enabled;
+			this.txtDockpathsKeyframePositionX.Enabled = enabled;
+			this.txtDockpathsKeyframePositionY.Enabled = enabled;
+			this.txtDockpathsKeyframePositionZ.Enabled = enabled;
+			this.txtDockpathsKeyframeRotationX.Enabled = enabled;
+			this.txtDockpathsKeyframeRotationY.Enabled = enabled;
+			this.txtDockpathsKeyframeRotationZ.Enabled = enabled;
+			this.txtDockpathsKeyframeTolerance.Enabled = enabled;
+			this.txtDockpathsKeyframeMaxSpeed.Enabled = enabled;
+			this.chkDockpathsKeyframeUseRotation.Enabled = enabled;
+			this.chkDockpathsKeyframeDropFocus.Enabled = enabled;
+			this.chkDockpathsKeyframeCheckRotation.Enabled = enabled;
+			this.chkDockpathsKeyframeForceCloseBehaviour.Enabled = enabled;
+			this.chkDockpathsKeyframePlayerInControl.Enabled = enabled;
+			this.chkDockpathsKeyframeQueueOrigin.Enabled = enabled;
+			this.chkDockpathsKeyframeUseClipPlane.Enabled = enabled;
+			this.chkDockpathsKeyframeClearReservation.Enabled = enabled;
 			if (this.sldDockpathsKeyframe.Enabled)
 			{
-				Dockpath dockpath = this.m_HOD.Dockpaths[checked((int) cstDockpaths.SelectedIndex)];
-				int num = checked(dockpath.Dockpoints.Count - 1);
-				for (int i = 0; i <= num; i = checked(i + 1))
+				Dockpath dockpath = this.m_HOD.Dockpaths[cstDockpaths.SelectedIndex];
+				int lastPoint = dockpath.Dockpoints.Count - 1;
+				for (int i = 0; i <= lastPoint; i++)
 				{
 					dockpath.Dockpoints[i].Visible = (i == this.sldDockpathsKeyframe.Value);
 				}
@@ -250,9 +250,9 @@ namespace AlvoVex
 				this.txtDockpathsKeyframePositionZ.Text = Conversions.ToString(dockpoint.Position.Z);
 				// Rotations are stored in radians and shown in degrees to three decimals, e.g.
 				// 1.5708 rad shows as "90.000".
-				this.txtDockpathsKeyframeRotationX.Text = Strings.FormatNumber(180f * dockpoint.Rotation.X / 3.141592653589793, 3, TriState.True, TriState.False, TriState.False);
-				this.txtDockpathsKeyframeRotationY.Text = Strings.FormatNumber(180f * dockpoint.Rotation.Y / 3.141592653589793, 3, TriState.True, TriState.False, TriState.False);
-				this.txtDockpathsKeyframeRotationZ.Text = Strings.FormatNumber(180f * dockpoint.Rotation.Z / 3.141592653589793, 3, TriState.True, TriState.False, TriState.False);
+				this.txtDockpathsKeyframeRotationX.Text = Strings.FormatNumber(180f * dockpoint.Rotation.X / Math.PI, 3, TriState.True, TriState.False, TriState.False);
+				this.txtDockpathsKeyframeRotationY.Text = Strings.FormatNumber(180f * dockpoint.Rotation.Y / Math.PI, 3, TriState.True, TriState.False, TriState.False);
+				this.txtDockpathsKeyframeRotationZ.Text = Strings.FormatNumber(180f * dockpoint.Rotation.Z / Math.PI, 3, TriState.True, TriState.False, TriState.False);
 				this.txtDockpathsKeyframeTolerance.Text = Conversions.ToString(dockpoint.PointTolerance);
 				this.txtDockpathsKeyframeMaxSpeed.Text = Conversions.ToString(dockpoint.MaxSpeed);
 				this.chkDockpathsKeyframeUseRotation.Checked = dockpoint.UseRotation;
@@ -286,10 +286,10 @@ namespace AlvoVex
 		}
 		private void cmdDockpathsKeyframesAdd_Click(object sender, System.EventArgs e)
 		{
-			this.m_HOD.Dockpaths[checked((int) cstDockpaths.SelectedIndex)].Dockpoints.Add(new Dockpoint());
+			this.m_HOD.Dockpaths[cstDockpaths.SelectedIndex].Dockpoints.Add(new Dockpoint());
 			this.sldDockpathsKeyframe.Enabled = true;
 			// The new keyframe goes at the end and becomes the selected one.
-			this.sldDockpathsKeyframe.Maximum = checked(this.m_HOD.Dockpaths[cstDockpaths.SelectedIndex].Dockpoints.Count - 1);
+			this.sldDockpathsKeyframe.Maximum = this.m_HOD.Dockpaths[cstDockpaths.SelectedIndex].Dockpoints.Count - 1;
 			this.sldDockpathsKeyframe.Value = this.sldDockpathsKeyframe.Maximum;
 			this.sldDockpathsKeyframe_ValueChanged(null, System.EventArgs.Empty);
 		}
@@ -297,13 +297,13 @@ namespace AlvoVex
 		{
 			// Inserts before the selected keyframe, so the slider value now points at the new
 			// blank keyframe.
-			this.m_HOD.Dockpaths[checked((int) cstDockpaths.SelectedIndex)].Dockpoints.Insert(this.sldDockpathsKeyframe.Value, new Dockpoint());
-			this.sldDockpathsKeyframe.Maximum = checked(this.m_HOD.Dockpaths[cstDockpaths.SelectedIndex].Dockpoints.Count - 1);
+			this.m_HOD.Dockpaths[cstDockpaths.SelectedIndex].Dockpoints.Insert(this.sldDockpathsKeyframe.Value, new Dockpoint());
+			this.sldDockpathsKeyframe.Maximum = this.m_HOD.Dockpaths[cstDockpaths.SelectedIndex].Dockpoints.Count - 1;
 			this.sldDockpathsKeyframe_ValueChanged(null, System.EventArgs.Empty);
 		}
 		private void cmdDockpathsKeyframesRemove_Click(object sender, System.EventArgs e)
 		{
-			this.m_HOD.Dockpaths[checked((int) cstDockpaths.SelectedIndex)].Dockpoints.RemoveAt(this.sldDockpathsKeyframe.Value);
+			this.m_HOD.Dockpaths[cstDockpaths.SelectedIndex].Dockpoints.RemoveAt(this.sldDockpathsKeyframe.Value);
 			// Rebuilding the page resets the slider range for the shorter list; the slider then
 			// moves to the last keyframe.
 			this.cstDockpaths_SelectedIndexChanged(null, System.EventArgs.Empty);
@@ -316,7 +316,7 @@ namespace AlvoVex
 			{
 				return;
 			}
-			if (Operators.CompareString(textbox.Text, "", false) == 0)
+			if (string.IsNullOrEmpty(textbox.Text))
 			{
 				return;
 			}
@@ -324,42 +324,42 @@ namespace AlvoVex
 			{
 				return;
 			}
-			float num = Conversions.ToSingle(textbox.Text);
+			float value = Conversions.ToSingle(textbox.Text);
 			// Degrees are converted to radians for the rotation fields only, e.g. 90 becomes about
 			// 1.5708; the other fields use the raw value.
-			float num2 = (float) (3.141592653589793 * (double)num / 180.0);
-			Dockpoint dockpoint = this.m_HOD.Dockpaths[checked((int) cstDockpaths.SelectedIndex)].Dockpoints[this.sldDockpathsKeyframe.Value];
+			float radians = (float) (Math.PI * value / 180.0);
+			Dockpoint dockpoint = this.m_HOD.Dockpaths[cstDockpaths.SelectedIndex].Dockpoints[this.sldDockpathsKeyframe.Value];
 			if (sender == this.txtDockpathsKeyframePositionX)
 			{
-				dockpoint.Position.X = num;
+				dockpoint.Position.X = value;
 			}
 			if (sender == this.txtDockpathsKeyframePositionY)
 			{
-				dockpoint.Position.Y = num;
+				dockpoint.Position.Y = value;
 			}
 			if (sender == this.txtDockpathsKeyframePositionZ)
 			{
-				dockpoint.Position.Z = num;
+				dockpoint.Position.Z = value;
 			}
 			if (sender == this.txtDockpathsKeyframeRotationX)
 			{
-				dockpoint.Rotation.X = num2;
+				dockpoint.Rotation.X = radians;
 			}
 			if (sender == this.txtDockpathsKeyframeRotationY)
 			{
-				dockpoint.Rotation.Y = num2;
+				dockpoint.Rotation.Y = radians;
 			}
 			if (sender == this.txtDockpathsKeyframeRotationZ)
 			{
-				dockpoint.Rotation.Z = num2;
+				dockpoint.Rotation.Z = radians;
 			}
 			if (sender == this.txtDockpathsKeyframeTolerance)
 			{
-				dockpoint.PointTolerance = num;
+				dockpoint.PointTolerance = value;
 			}
 			if (sender == this.txtDockpathsKeyframeMaxSpeed)
 			{
-				dockpoint.MaxSpeed = num;
+				dockpoint.MaxSpeed = value;
 			}
 		}
 		private void txtPositionRotationToleranceMaxSpeed_Validated(object sender, System.EventArgs e)
@@ -373,39 +373,39 @@ namespace AlvoVex
 			{
 				return;
 			}
-			bool flag = ((CheckBox)sender).Checked;
-			Dockpoint dockpoint = this.m_HOD.Dockpaths[checked((int) cstDockpaths.SelectedIndex)].Dockpoints[this.sldDockpathsKeyframe.Value];
+			bool isChecked = ((CheckBox)sender).Checked;
+			Dockpoint dockpoint = this.m_HOD.Dockpaths[cstDockpaths.SelectedIndex].Dockpoints[this.sldDockpathsKeyframe.Value];
 			if (sender == this.chkDockpathsKeyframeUseRotation)
 			{
-				dockpoint.UseRotation = flag;
+				dockpoint.UseRotation = isChecked;
 			}
 			if (sender == this.chkDockpathsKeyframeDropFocus)
 			{
-				dockpoint.DropFocus = flag;
+				dockpoint.DropFocus = isChecked;
 			}
 			if (sender == this.chkDockpathsKeyframeCheckRotation)
 			{
-				dockpoint.CheckRotation = flag;
+				dockpoint.CheckRotation = isChecked;
 			}
 			if (sender == this.chkDockpathsKeyframeForceCloseBehaviour)
 			{
-				dockpoint.ForceCloseBehavior = flag;
+				dockpoint.ForceCloseBehavior = isChecked;
 			}
 			if (sender == this.chkDockpathsKeyframePlayerInControl)
 			{
-				dockpoint.PlayerIsInControl = flag;
+				dockpoint.PlayerIsInControl = isChecked;
 			}
 			if (sender == this.chkDockpathsKeyframeQueueOrigin)
 			{
-				dockpoint.QueueOrigin = flag;
+				dockpoint.QueueOrigin = isChecked;
 			}
 			if (sender == this.chkDockpathsKeyframeUseClipPlane)
 			{
-				dockpoint.UseClipPlane = flag;
+				dockpoint.UseClipPlane = isChecked;
 			}
 			if (sender == this.chkDockpathsKeyframeClearReservation)
 			{
-				dockpoint.ClearReservation = flag;
+				dockpoint.ClearReservation = isChecked;
 			}
 		}
 	}

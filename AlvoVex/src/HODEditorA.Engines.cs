@@ -116,7 +116,7 @@ namespace AlvoVex
             {
                 int i = 2;
                 while (cstEngineShapes.Items.Contains(shape.ToString() + Conversions.ToString(i)))
-                    i = checked(i + 1);
+                    i++;
                 shape.Name = shape.Name + Conversions.ToString(i);
             }
             m_HOD.EngineShapes.Add(shape);
@@ -218,7 +218,7 @@ namespace AlvoVex
             {
                 int i = 2;
                 while (cstEngineGlows.Items.Contains(glow.ToString() + Conversions.ToString(i)))
-                    i = checked(i + 1);
+                    i++;
                 glow.Name = glow.Name + Conversions.ToString(i);
             }
             m_HOD.EngineGlows.Add(glow);
@@ -289,7 +289,7 @@ namespace AlvoVex
             while (true)
             {
                 inputValue = Interaction.InputBox("Enter new name for engine glow: ", Text, name, -1, -1);
-                if (Operators.CompareString(inputValue, "", false) == 0)
+                if (string.IsNullOrEmpty(inputValue))
                     return;
                 // The item is blanked so the glow's own name does not count as a duplicate.
                 cstEngineGlows.Items[cstEngineGlows.SelectedIndex] = "";
@@ -387,7 +387,7 @@ namespace AlvoVex
             {
                 int i = 2;
                 while (cstEngineBurns.Items.Contains(burn.ToString() + Conversions.ToString(i)))
-                    i = checked(i + 1);
+                    i++;
                 burn.Name = burn.Name + Conversions.ToString(i);
             }
             m_HOD.EngineBurns.Add(burn);
@@ -468,7 +468,7 @@ namespace AlvoVex
             while (true)
             {
                 inputValue = Interaction.InputBox("Enter new name for engine burn: ", Text, name, -1, -1);
-                if (Operators.CompareString(inputValue, "", false) == 0)
+                if (string.IsNullOrEmpty(inputValue))
                     return;
                 cstEngineBurns.Items[cstEngineBurns.SelectedIndex] = "";
                 if (string.Compare(name, inputValue, true) == 0)

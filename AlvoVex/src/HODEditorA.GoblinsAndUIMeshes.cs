@@ -21,11 +21,11 @@ namespace AlvoVex
 			// The search starts at one past the list size and counts up until it finds a name not
 			// yet in the list.
 			int n = cstGoblins.Items.Count + 1;
-			string str;
+			string name;
 			while (true)
 			{
-				str = "Goblin " + Conversions.ToString(n);
-				if (this._ListBoxHasString(cstGoblins.Items, str))
+				name = "Goblin " + Conversions.ToString(n);
+				if (this._ListBoxHasString(cstGoblins.Items, name))
 				{
 					//This name is already used
 					n += 1;
@@ -34,7 +34,7 @@ namespace AlvoVex
 				{
 					HOD.GoblinMesh newMesh = new HOD.GoblinMesh
 					{
-						Name = str,
+						Name = name,
 						ParentName = "Root"
 					};
 					m_HOD.GoblinMeshes.Add(newMesh);
@@ -67,7 +67,7 @@ namespace AlvoVex
 			while (true)
 			{
 				inputValue = Interaction.InputBox("Enter new name for mesh: ", Text, name, -1, -1);
-				if (Operators.CompareString(inputValue, "", false) == 0)
+				if (string.IsNullOrEmpty(inputValue))
 				{
 					return;
 				}
@@ -183,7 +183,7 @@ namespace AlvoVex
 				// dialogs are closed.
 				this._PrepareBasicMeshForExport(lMesh);
 
-				for (int i = 0; i <= lMesh.PartCount - 1; i += 1)
+				for (int i = 0; i <= lMesh.PartCount - 1; i++)
 				{
 					MaterialSubstitute substituteMaterial = new MaterialSubstitute(
 						i,
@@ -246,7 +246,7 @@ namespace AlvoVex
 			}
 		}
 
-		private void _PrepareSimpleMeshAfterImport(HOD.SimpleMesh m, HOD.SimpleMesh @out)
+		private void _PrepareSimpleMeshAfterImport(HOD.SimpleMesh m, HOD.SimpleMesh target)
 		{
 			//first, merge the mesh
 			m.MergeAll();
@@ -265,18 +265,18 @@ namespace AlvoVex
 			{
 				//if this is a wire mesh, we merge together all parts into a single part
 				//with one primgroup of type line list, we also remove materials
-				@out.RemoveAll();
-				@out.PartCount = 1;
+				target.RemoveAll();
+				target.PartCount = 1;
 
 
-				var part = @out.get_Part(0);
+				var part = target.get_Part(0);
 				part.Vertices.Append(m.get_Part(0).Vertices);
 				part.PrimitiveGroupCount = 1;
 				part.get_PrimitiveGroups(0).Type = PrimitiveType.LineList;
 
 				//now we need to find all prims in our mesh
 				//loop through and find these primgroups:
-				for (int i = 0; i <= m.get_Part(0).PrimitiveGroupCount - 1; i += 1)
+				for (int i = 0; i <= m.get_Part(0).PrimitiveGroupCount - 1; i++)
 				{
 					//check the prim type
 					switch (m.get_Part(0).get_PrimitiveGroups(i).Type)
@@ -314,7 +314,7 @@ namespace AlvoVex
 				{
 					// Walks backwards so removing a group does not shift the index of groups not
 					// yet visited.
-					for (int i = m.get_Part(0).PrimitiveGroupCount - 1; i >= 0; i += -1)
+					for (int i = m.get_Part(0).PrimitiveGroupCount - 1; i >= 0; i--)
 					{
 						if (m.get_Part(0).get_PrimitiveGroups(i).Type != PrimitiveType.TriangleList)
 						{
@@ -323,7 +323,7 @@ namespace AlvoVex
 					}
 				}
 				//copy out m into our current mesh
-				m.CopyTo(@out);
+				m.CopyTo(target);
 			}
 
 		}
@@ -331,27 +331,27 @@ namespace AlvoVex
 		private void tabUI_Enter(object sender, EventArgs e)
 		{
 			// The tab's Tag pointing back at the tab itself makes this refresh skip.
-			if (tabMain.Tag == (object)tabMain) return;
+			if (tabMain.Tag == tabMain) return;
 			//update the ui mesh list
 			var items = cstUIMeshes.Items;
 			items.Clear();
-			for (int i = 0; i <= m_HOD.SimpleMeshes.Count - 1; i += 1)
+			for (int i = 0; i <= m_HOD.SimpleMeshes.Count - 1; i++)
 			{
-				string t = m_HOD.SimpleMeshes[i].ToString();
-				if (string.Compare(t, "", false) == 0)
+				string label = m_HOD.SimpleMeshes[i].ToString();
+				if (string.Compare(label, "", false) == 0)
 				{
 					// Meshes whose text is empty get a generated label from their position, named
 					// after the file type.
 					if (string.Compare(m_HOD.Name, "Homeworld2 Simple Mesh File", false) == 0)
 					{
-						t = "Solid Mesh " + Conversions.ToString(i);
+						label = "Solid Mesh " + Conversions.ToString(i);
 					}
 					else
 					{
-						t = "Wireframe Mesh " + Conversions.ToString(i);
+						label = "Wireframe Mesh " + Conversions.ToString(i);
 					}
 				}
-				items.Add(t, m_HOD.get_SimpleMeshVisible(i));
+				items.Add(label, m_HOD.get_SimpleMeshVisible(i));
 			}
 			// Called with a null sender to refresh button states for the rebuilt list.
 			cstUIMeshes_SelectedIndexChanged(null, EventArgs.Empty);
@@ -459,8 +459,8 @@ namespace AlvoVex
 			int n = cstUIMeshes.Items.Count + 1;
 			while (true)
 			{
-				string str = "UI Mesh " + Conversions.ToString(n);
-				if (this._ListBoxHasString(cstUIMeshes.Items, str))
+				string name = "UI Mesh " + Conversions.ToString(n);
+				if (this._ListBoxHasString(cstUIMeshes.Items, name))
 				{
 					//This name is already used
 					n += 1;
@@ -469,12 +469,12 @@ namespace AlvoVex
 				{
 					m_HOD.SimpleMeshes.Add(new HOD.SimpleMesh
 					{
-						Name = str
+						Name = name
 					});
 
 					// Items.Count is read before the add, so it is the index of the mesh just
 					// appended.
-					cstUIMeshes.Items.Add(str, m_HOD.get_SimpleMeshVisible(cstUIMeshes.Items.Count));
+					cstUIMeshes.Items.Add(name, m_HOD.get_SimpleMeshVisible(cstUIMeshes.Items.Count));
 					cstUIMeshes.SelectedIndex = cstUIMeshes.Items.Count - 1;
 					break;
 				}
@@ -494,7 +494,7 @@ namespace AlvoVex
 			// position.
 			if (string.Compare(m_HOD.Name, "Homeworld2 Wireframe Mesh File", false) == 0)
 			{
-				for (int i = 0; i <= cstUIMeshes.Items.Count - 1; i += 1)
+				for (int i = 0; i <= cstUIMeshes.Items.Count - 1; i++)
 				{
 					cstUIMeshes.Items[i] = "Wireframe Mesh " + Conversions.ToString(i);
 					cstUIMeshes.SetItemChecked(i, m_HOD.get_SimpleMeshVisible(i));
@@ -510,7 +510,7 @@ namespace AlvoVex
 			while (true)
 			{
 				inputValue = Interaction.InputBox("Enter new name for mesh: ", Text, name, -1, -1);
-				if (Operators.CompareString(inputValue, "", false) == 0)
+				if (string.IsNullOrEmpty(inputValue))
 				{
 					return;
 				}
@@ -571,7 +571,6 @@ namespace AlvoVex
 				// contents in place.
 				this._PrepareSimpleMeshAfterImport(newMesh, m_HOD.SimpleMeshes[cstUIMeshes.SelectedIndex]);
 				newMesh.RemoveAll();
-				newMesh = null;
 
 				//create a new vbuffer
 				m_HOD.SimpleMeshes[cstUIMeshes.SelectedIndex].Lock(m_D3DManager.Device);

@@ -118,7 +118,7 @@ namespace AlvoVex
             if (e.Label == null)
                 return;
             Joint joint = (Joint)e.Node.Tag;
-            if (Operators.CompareString(e.Label, "", false) == 0)
+            if (string.IsNullOrEmpty(e.Label))
             {
                 e.CancelEdit = true;
                 return;
@@ -176,7 +176,7 @@ namespace AlvoVex
                     continue;
                 int i = 2;
                 while (_JointNameUsed(m_HOD.Root, j.Name + Conversions.ToString(i), null) || _JointNameUsed(joint, j.Name + Conversions.ToString(i), null))
-                    i = checked(i + 1);
+                    i++;
                 j.Name = j.Name + Conversions.ToString(i);
             }
             _AddJoint(joint);
@@ -197,7 +197,7 @@ namespace AlvoVex
             while (true)
             {
                 name = Interaction.InputBox("Enter name of weapon: ", Text, name, -1, -1);
-                if (Operators.CompareString(name, "", false) == 0)
+                if (string.IsNullOrEmpty(name))
                     return;
                 bool used = false;
                 foreach (string part in parts)
@@ -249,7 +249,7 @@ namespace AlvoVex
             TextBox obj = (TextBox)sender;
             if (!obj.Focused)
                 return;
-            if (Operators.CompareString(obj.Text, "", false) == 0)
+            if (string.IsNullOrEmpty(obj.Text))
                 return;
             if (!Versioned.IsNumeric(obj.Text))
                 return;
@@ -373,7 +373,7 @@ namespace AlvoVex
             TextBox obj = (TextBox)sender;
             if (!obj.Focused)
                 return;
-            if (Operators.CompareString(obj.Text, "", false) == 0)
+            if (string.IsNullOrEmpty(obj.Text))
                 return;
             if (!Versioned.IsNumeric(obj.Text))
                 return;

@@ -23,16 +23,12 @@ namespace AlvoVex
 			// states.
 			CheckedListBox.ObjectCollection items = cstLights.Items;
 			items.Clear();
-			checked
+			int lastLight = this.m_HOD.Lights.Count - 1;
+			for (int i = 0; i <= lastLight; i++)
 			{
-				int num = this.m_HOD.Lights.Count - 1;
-				for (int i = 0; i <= num; i++)
-				{
-					items.Add(this.m_HOD.Lights[i].ToString(), this.m_HOD.Lights[i].Visible);
-				}
-				items = null;
-				cstLights_SelectedIndexChanged(null, System.EventArgs.Empty);
+				items.Add(this.m_HOD.Lights[i].ToString(), this.m_HOD.Lights[i].Visible);
 			}
+			cstLights_SelectedIndexChanged(null, System.EventArgs.Empty);
 		}
 		private void cstLights_Cut()
 		{
@@ -76,16 +72,16 @@ namespace AlvoVex
 			{
 				// On a clash a number starting at 2 is appended to the name, e.g. "Light 1"
 				// becomes "Light 12" if free.
-				int num = 2;
+				int suffix = 2;
 				while (true)
 				{
-					if (!cstLights.Items.Contains(light.ToString() + Conversions.ToString(num)))
+					if (!cstLights.Items.Contains(light.ToString() + Conversions.ToString(suffix)))
 					{
 						break;
 					}
-					num = checked(num + 1);
+					suffix++;
 				}
-				light.Name = light.Name + Conversions.ToString(num);
+				light.Name = light.Name + Conversions.ToString(suffix);
 				this.m_HOD.Lights.Add(light);
 				cstLights.Items.Add(light.ToString(), light.Visible);
 			}
@@ -105,21 +101,21 @@ namespace AlvoVex
 		}
 		private void cstLights_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			bool flag = cstLights.SelectedIndex != -1;
-			this.cmdLightsRemove.Enabled = flag;
-			this.cmdLightsRename.Enabled = flag;
-			this.cboLightType.Enabled = flag;
-			this.cboLightAtt.Enabled = flag;
-			this.txtLightTX.Enabled = flag;
-			this.txtLightTY.Enabled = flag;
-			this.txtLightTZ.Enabled = flag;
-			this.txtLightCR.Enabled = flag;
-			this.txtLightCG.Enabled = flag;
-			this.txtLightCB.Enabled = flag;
-			this.txtLightSR.Enabled = flag;
-			this.txtLightSG.Enabled = flag;
-			this.txtLightSB.Enabled = flag;
-			this.txtLightAttDist.Enabled = flag;
+			bool enabled = cstLights.SelectedIndex != -1;
+			this.cmdLightsRemove.Enabled = enabled;
+			this.cmdLightsRename.Enabled = enabled;
+			this.cboLightType.Enabled = enabled;
+			this.cboLightAtt.Enabled = enabled;
+			this.txtLightTX.Enabled = enabled;
+			this.txtLightTY.Enabled = enabled;
+			this.txtLightTZ.Enabled = enabled;
+			this.txtLightCR.Enabled = enabled;
+			this.txtLightCG.Enabled = enabled;
+			this.txtLightCB.Enabled = enabled;
+			this.txtLightSR.Enabled = enabled;
+			this.txtLightSG.Enabled = enabled;
+			this.txtLightSB.Enabled = enabled;
+			this.txtLightAttDist.Enabled = enabled;
 			if (cstLights.SelectedIndex == -1)
 			{
 				this.cboLightType.SelectedIndex = -1;
@@ -145,15 +141,13 @@ namespace AlvoVex
 					this.cboLightType.SelectedIndex = (int) light.Type;
 					this.cboLightAtt.SelectedIndex = (int) light.Attenuation;
 				}
-				catch (Exception ex)
+				catch (Exception)
 				{
-					ProjectData.SetProjectError(ex);
 					this.cboLightType.SelectedIndex = 0;
 					this.cboLightAtt.SelectedIndex = 0;
 					light.Type = Light.LightType.directional;
 					light.Attenuation = Light.LightAttenuation.none;
 					Interaction.MsgBox("Error while setting type\\attenuation.\r\nThey have been reset to default.", MsgBoxStyle.Critical, this.Text);
-					ProjectData.ClearProjectError();
 				}
 				this.txtLightTX.Text = Strings.FormatNumber(light.Transform.X, 3, TriState.True, TriState.False, TriState.False);
 				this.txtLightTY.Text = Strings.FormatNumber(light.Transform.Y, 3, TriState.True, TriState.False, TriState.False);
@@ -170,21 +164,21 @@ namespace AlvoVex
 		private void cmdLightsAdd_Click(object sender, System.EventArgs e)
 		{
 			// Picks the first free "Light N" name from count+1 upward, as for dockpaths.
-			int num = checked(cstLights.Items.Count + 1);
+			int n = cstLights.Items.Count + 1;
 			while (true)
 			{
-				string text = "Light " + Conversions.ToString(num);
-				if (_ListBoxHasString(cstLights.Items, text))
+				string name = "Light " + Conversions.ToString(n);
+				if (_ListBoxHasString(cstLights.Items, name))
 				{
-					num = checked(num + 1);
+					n++;
 				}
 				else
 				{
 					Light light = new Light();
-					light.Name = text;
+					light.Name = name;
 					this.m_HOD.Lights.Add(light);
 					cstLights.Items.Add(light.ToString(), light.Visible);
-					cstLights.SelectedIndex = checked(cstLights.Items.Count - 1);
+					cstLights.SelectedIndex = cstLights.Items.Count - 1;
 					break;
 				}
 			}
@@ -194,39 +188,39 @@ namespace AlvoVex
 			// The light is removed while the render loop is paused, so the renderer does not read
 			// the list as it changes.
 			this.m_D3DManager.RenderLoopPause();
-			this.m_HOD.Lights.RemoveAt(checked((int) cstLights.SelectedIndex));
+			this.m_HOD.Lights.RemoveAt(cstLights.SelectedIndex);
 			this.m_D3DManager.RenderLoopResume();
-			cstLights.Items.RemoveAt(checked((int) cstLights.SelectedIndex));
-			cstLights.SelectedIndex = checked(cstLights.Items.Count - 1);
+			cstLights.Items.RemoveAt(cstLights.SelectedIndex);
+			cstLights.SelectedIndex = cstLights.Items.Count - 1;
 		}
 		private void cmdLightsRename_Click(object sender, System.EventArgs e)
 		{
-			string text3;
-			string text2 = this.m_HOD.Lights[checked((int) cstLights.SelectedIndex)].Name;
+			string newName;
+			string oldName = this.m_HOD.Lights[cstLights.SelectedIndex].Name;
 			while (true)
 			{
-				text3 = Interaction.InputBox("Enter new name for light: ", this.Text, text2, -1, -1);
-				if (Operators.CompareString(text3, "", false) == 0)
+				newName = Interaction.InputBox("Enter new name for light: ", this.Text, oldName, -1, -1);
+				if (string.IsNullOrEmpty(newName))
 				{
 					return;
 				}
 				// Same loop as the dockpath rename: a case-only change is taken at once, and the
 				// item is blanked during the duplicate search.
-				if (string.Compare(text2, text3, true) == 0)
+				if (string.Compare(oldName, newName, true) == 0)
 				{
-					cstLights.Items[checked((int) cstLights.SelectedIndex)] = "";
+					cstLights.Items[cstLights.SelectedIndex] = "";
 					break;
 				}
-				cstLights.Items[checked((int) cstLights.SelectedIndex)] = "";
-				if (!_ListBoxHasString(cstLights.Items, text3))
+				cstLights.Items[cstLights.SelectedIndex] = "";
+				if (!_ListBoxHasString(cstLights.Items, newName))
 				{
 					break;
 				}
-				cstLights.Items[checked((int) cstLights.SelectedIndex)] = text2;
+				cstLights.Items[cstLights.SelectedIndex] = oldName;
 				Interaction.MsgBox("The name you entered is a duplicate!\r\nPlease enter another name.", MsgBoxStyle.Exclamation, this.Text);
 			}
-			this.m_HOD.Lights[checked((int) cstLights.SelectedIndex)].Name = text3;
-			cstLights.Items[checked((int) cstLights.SelectedIndex)] = text3;
+			this.m_HOD.Lights[cstLights.SelectedIndex].Name = newName;
+			cstLights.Items[cstLights.SelectedIndex] = newName;
 			this.cstLights_SelectedIndexChanged(null, System.EventArgs.Empty);
 		}
 		private void cboLight_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -238,7 +232,7 @@ namespace AlvoVex
 				return;
 			}
 			ComboBox combobox = (ComboBox) sender;
-			Light light = this.m_HOD.Lights[checked((int) cstLights.SelectedIndex)];
+			Light light = this.m_HOD.Lights[cstLights.SelectedIndex];
 			if (sender == this.cboLightType)
 			{
 				light.Type = (Light.LightType) combobox.SelectedIndex;
@@ -255,7 +249,7 @@ namespace AlvoVex
 			{
 				return;
 			}
-			if (Operators.CompareString(textbox.Text, "", false) == 0)
+			if (string.IsNullOrEmpty(textbox.Text))
 			{
 				return;
 			}
@@ -263,49 +257,49 @@ namespace AlvoVex
 			{
 				return;
 			}
-			float num = Conversions.ToSingle(textbox.Text);
-			Light light = this.m_HOD.Lights[checked((int) cstLights.SelectedIndex)];
+			float value = Conversions.ToSingle(textbox.Text);
+			Light light = this.m_HOD.Lights[cstLights.SelectedIndex];
 			if (sender == this.txtLightTX)
 			{
 				// Each change builds a whole new Vector3 from the current values instead of
 				// setting one component.
-				light.Transform = new Vector3(num, light.Transform.Y, light.Transform.Z);
+				light.Transform = new Vector3(value, light.Transform.Y, light.Transform.Z);
 			}
 			if (sender == this.txtLightTY)
 			{
-				light.Transform = new Vector3(light.Transform.X, num, light.Transform.Z);
+				light.Transform = new Vector3(light.Transform.X, value, light.Transform.Z);
 			}
 			if (sender == this.txtLightTZ)
 			{
-				light.Transform = new Vector3(light.Transform.X, light.Transform.Y, num);
+				light.Transform = new Vector3(light.Transform.X, light.Transform.Y, value);
 			}
 			if (sender == this.txtLightCR)
 			{
-				light.Colour = new Vector3(num, light.Colour.Y, light.Colour.Z);
+				light.Colour = new Vector3(value, light.Colour.Y, light.Colour.Z);
 			}
 			if (sender == this.txtLightCG)
 			{
-				light.Colour = new Vector3(light.Colour.X, num, light.Colour.Z);
+				light.Colour = new Vector3(light.Colour.X, value, light.Colour.Z);
 			}
 			if (sender == this.txtLightCB)
 			{
-				light.Colour = new Vector3(light.Colour.X, light.Colour.Y, num);
+				light.Colour = new Vector3(light.Colour.X, light.Colour.Y, value);
 			}
 			if (sender == this.txtLightSR)
 			{
-				light.Specular = new Vector3(num, light.Specular.Y, light.Specular.Z);
+				light.Specular = new Vector3(value, light.Specular.Y, light.Specular.Z);
 			}
 			if (sender == this.txtLightSG)
 			{
-				light.Specular = new Vector3(light.Specular.X, num, light.Specular.Z);
+				light.Specular = new Vector3(light.Specular.X, value, light.Specular.Z);
 			}
 			if (sender == this.txtLightSB)
 			{
-				light.Specular = new Vector3(light.Specular.X, light.Specular.Y, num);
+				light.Specular = new Vector3(light.Specular.X, light.Specular.Y, value);
 			}
 			if (sender == this.txtLightAttDist)
 			{
-				light.AttenuationDistance = num;
+				light.AttenuationDistance = value;
 			}
 		}
 		private void txtLight_Validated(object sender, System.EventArgs e)

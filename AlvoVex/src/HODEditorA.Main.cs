@@ -23,7 +23,7 @@ namespace AlvoVex
         // What Edit > Cut or Copy took from a list, for Paste.
         private object mnuEditClipboard;
         private bool pbxDisplay_IgnoreMouseMove;
-        private double pbxDisplay_LaskClickTime;
+        private double pbxDisplay_LastClickTime;
         // Seconds: a right button released sooner is a click that opens the context menu.
         private double pbxDisplay_RightClickThreshold = 0.3;
         // The .hod file the model came from or was last saved to; empty for a new model.

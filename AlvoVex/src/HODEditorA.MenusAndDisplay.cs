@@ -239,13 +239,13 @@ namespace AlvoVex
             // The two true flags ask the dialog for a translation, whose components may be
             // negative or zero. Cancel leaves the model untouched, and the render loop is not
             // paused.
-            Vector3 c = _AskVector3FromUser(ref cancel, true, true);
+            Vector3 translation = _AskVector3FromUser(ref cancel, true, true);
             if (cancel) return;
 
             m_D3DManager.RenderLoopPause();
 
             m_HOD.UnlockMeshes();
-            m_HOD.Translation(c);
+            m_HOD.Translation(translation);
             m_HOD.LockMeshes(m_D3DManager.Device);
 
             m_D3DManager.RenderLoopResume();
@@ -253,16 +253,16 @@ namespace AlvoVex
         private void mnuToolsRotate_Click(object sender, EventArgs e)
         {
             bool cancel = false;
-            Vector3 rv = _AskVector3FromUser(ref cancel, true, true);
+            Vector3 rotation = _AskVector3FromUser(ref cancel, true, true);
             if (cancel) return;
-            // The user enters degrees and Rotation receives radians. 0.017453292 is pi/180, so an
+            // The user enters degrees and Rotation receives radians, pi/180 per degree, so an
             // input of 90 becomes about 1.5708.
-            rv *= 0.017453292f;
+            rotation *= (float)(Math.PI / 180);
 
             m_D3DManager.RenderLoopPause();
 
             m_HOD.UnlockMeshes();
-            m_HOD.Rotation(rv);
+            m_HOD.Rotation(rotation);
             m_HOD.LockMeshes(m_D3DManager.Device);
             
             m_D3DManager.RenderLoopResume();
@@ -272,13 +272,13 @@ namespace AlvoVex
             bool cancel = false;
             // For scaling the flags are false, which differs from translate and rotate, so the
             // dialog can apply tighter input rules for scale factors.
-            Vector3 s = _AskVector3FromUser(ref cancel, false, false);
+            Vector3 scale = _AskVector3FromUser(ref cancel, false, false);
             if (cancel) return;
 
             m_D3DManager.RenderLoopPause();
 
             m_HOD.UnlockMeshes();
-            m_HOD.Scaling(s);
+            m_HOD.Scaling(scale);
             m_HOD.LockMeshes(m_D3DManager.Device);
 
             m_D3DManager.RenderLoopResume();
@@ -366,9 +366,9 @@ namespace AlvoVex
         }
         private void mnuHelpAbout_Click(object sender, EventArgs e)
         {
-            AboutBox AB = new AboutBox();
-            AB.ShowDialog();
-            AB.Dispose();
+            AboutBox aboutBox = new AboutBox();
+            aboutBox.ShowDialog();
+            aboutBox.Dispose();
         }
 
         private void tspNew_Click(object sender, EventArgs e)
@@ -446,7 +446,6 @@ namespace AlvoVex
                     tabAnimations_Enter(null, EventArgs.Empty);
                     break;
             }
-            tabs = null;
         }
 
         private void tspObjectScale_TextChanged(object sender, EventArgs e)
@@ -484,17 +483,17 @@ namespace AlvoVex
             // Empty or degenerate models report radius 0, and 1 is used so the clip planes and
             // camera distance stay positive.
             if (radius <= 0) radius = 1;
-            float r_mag = radius;
+
             // Near and far planes scale with the model size, keeping depth precision usable. For
             // example, r = 50 gives near 0.1 and far 1000. The boundaries 10, 100 and 1000 overlap
             // between branches, but the first match wins.
-            if (r_mag < 10)
+            if (radius < 10)
                 m_Camera.SetZ(0.01f, 100);
-            else if (r_mag >= 10 && r_mag <= 100)
+            else if (radius >= 10 && radius <= 100)
                 m_Camera.SetZ(0.1f, 1000);
-            else if (r_mag >= 100 && r_mag <= 1000)
+            else if (radius >= 100 && radius <= 1000)
                 m_Camera.SetZ(1.0f, 10000);
-            else if (r_mag > 1000)
+            else if (radius > 1000)
                 m_Camera.SetZ(5.0f, 50000);
             var d3dDevice = m_D3DManager.Device;
             d3dDevice.RenderState.FogColor = Color.Black;
@@ -504,8 +503,6 @@ namespace AlvoVex
             d3dDevice.RenderState.FogStart = 0.25f * m_Camera.ZFar;
             d3dDevice.RenderState.FogEnd = 0.69f * m_Camera.ZFar;
             d3dDevice.RenderState.FogEnable = true;
-
-            d3dDevice = null;
             // The camera starts 1.25 radii away, so the whole bounding sphere is in view.
             m_Camera.Reset(1.25f * radius);
             // set scales
@@ -534,7 +531,7 @@ namespace AlvoVex
         }
         private void pbxDisplay_MouseDown(object sender, MouseEventArgs e)
         {
-            pbxDisplay_LaskClickTime = DateAndTime.Timer;
+            pbxDisplay_LastClickTime = DateAndTime.Timer;
         }
         private void pbxDisplay_MouseMove(object sender, MouseEventArgs e)
         {
@@ -576,7 +573,7 @@ namespace AlvoVex
 
             // A right press held longer than the threshold is taken as a zoom drag, and only a
             // quick right click opens the context menu.
-            double elapsed = DateAndTime.Timer - pbxDisplay_LaskClickTime;
+            double elapsed = DateAndTime.Timer - pbxDisplay_LastClickTime;
 
             if (elapsed < pbxDisplay_RightClickThreshold)
             {
@@ -597,9 +594,9 @@ namespace AlvoVex
         }
         private void pbxDisplay_cmsEditLight_Click(object sender, EventArgs e)
         {
-            LightEditor LE = new LightEditor(m_Light);
-            LE.ShowDialog();
-            LE.Dispose();
+            LightEditor editor = new LightEditor(m_Light);
+            editor.ShowDialog();
+            editor.Dispose();
         }
 
         private void _UpdateTabs()
@@ -611,14 +608,13 @@ namespace AlvoVex
             // that builds the tabs.
             if (m_HOD.Version == 1000)
                 modes.Add("Background");
-            else if (string.Compare(m_HOD.Name, "Homeworld2 Simple Mesh File", StringComparison.Ordinal) == 0 || string.Compare(m_HOD.Name, "Homeworld2 Wireframe Mesh File", StringComparison.Ordinal) == 0)
+            else if (m_HOD.Name == "Homeworld2 Simple Mesh File" || m_HOD.Name == "Homeworld2 Wireframe Mesh File")
                 modes.Add("UI");
             else
             {
                 modes.Add("Model");
                 modes.Add("Animation");
             }
-            modes = null;
             tspMode.SelectedIndex = 0;
         }
 
@@ -634,7 +630,7 @@ namespace AlvoVex
             {
                 // Validation fails by default, and it only passes once every check succeeds.
                 e.Cancel = true;
-                if (String.Compare(ctrl.Text, "", StringComparison.Ordinal) == 0)
+                if (ctrl.Text == "")
                     ErrorProvider.SetError(ctrl, "Please enter a value.");
                 else if (!int.TryParse(ctrl.Text, out val))
                     ErrorProvider.SetError(ctrl, "Please enter a numeric, integral value.");
@@ -652,7 +648,7 @@ namespace AlvoVex
             {
                 e.Cancel = true;
 
-                if (String.Compare(ctrl.Text, "", StringComparison.Ordinal) == 0)
+                if (ctrl.Text == "")
                     ErrorProvider.SetError(ctrl, "Please enter a value.");
                 else if (!Versioned.IsNumeric(ctrl.Text))
                     ErrorProvider.SetError(ctrl, "Please enter a numeric value.");
@@ -668,7 +664,7 @@ namespace AlvoVex
             {
                 e.Cancel = true;
 
-                if (String.Compare(ctrl.Text, "", StringComparison.Ordinal) == 0)
+                if (ctrl.Text == "")
                     ErrorProvider.SetError(ctrl, "Please enter a value.");
                 else if (!Versioned.IsNumeric(ctrl.Text))
                     ErrorProvider.SetError(ctrl, "Please enter a numeric value.");
@@ -686,7 +682,7 @@ namespace AlvoVex
             {
                 e.Cancel = true;
 
-                if (String.Compare(ctrl.Text, "", StringComparison.Ordinal) == 0)
+                if (ctrl.Text == "")
                     ErrorProvider.SetError(ctrl, "Please enter a value.");
                 else if (!Versioned.IsNumeric(ctrl.Text))
                     ErrorProvider.SetError(ctrl, "Please enter a numeric value.");
@@ -707,16 +703,16 @@ namespace AlvoVex
             if (String.IsNullOrEmpty(ext))
                 return System.IO.Path.GetFileNameWithoutExtension(path);
 
-            string num = "";
-            int extCnt = ext.Length - 1;
-            for (int i = 0; i <= extCnt; i++)
+            string digits = "";
+            int lastChar = ext.Length - 1;
+            for (int i = 0; i <= lastChar; i++)
                 if (char.IsDigit(ext[i]))
-                    num += Convert.ToString(ext[i]);
+                    digits += ext[i];
 
-            if (String.Compare(num, "", StringComparison.Ordinal) != 0)
-                num = "[" + num + "]";
+            if (digits != "")
+                digits = "[" + digits + "]";
 
-            return System.IO.Path.GetFileNameWithoutExtension(path) + num;
+            return System.IO.Path.GetFileNameWithoutExtension(path) + digits;
         }
 
         private void tabTextures_Enter(object sender, EventArgs e)
@@ -730,8 +726,6 @@ namespace AlvoVex
             int texCnt = m_HOD.Textures.Count - 1;
             for (int texIDx = 0; texIDx <= texCnt; texIDx++)
                 texs.Add(m_HOD.Textures[texIDx].ToString());
-
-            texs = null;
 
             lstTextures_SelectedIndexChanged(null, EventArgs.Empty);
         }

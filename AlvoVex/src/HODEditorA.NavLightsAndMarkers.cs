@@ -7,12 +7,12 @@ namespace AlvoVex
 	{
 		private void txtEngineBurn_TextChanged(object sender, System.EventArgs e)
 		{
-            System.Windows.Forms.TextBox txtEngineBurnObj = (System.Windows.Forms.TextBox)sender;
-			if (!txtEngineBurnObj.Focused)
+            System.Windows.Forms.TextBox txt = (System.Windows.Forms.TextBox)sender;
+			if (!txt.Focused)
 				return;
-			if (!Versioned.IsNumeric(txtEngineBurnObj.Text))
+			if (!Versioned.IsNumeric(txt.Text))
 				return;
-			float value = Conversions.ToSingle(txtEngineBurnObj.Text);
+			float value = Conversions.ToSingle(txt.Text);
 			Homeworld2.HOD.EngineBurn editBurn = m_HOD.EngineBurns[cstEngineBurns.SelectedIndex];
 			if (ReferenceEquals(sender, txtEngineBurn1X))
 				editBurn.set_Vertices(0, new Microsoft.DirectX.Vector3(value, editBurn.get_Vertices(0).Y, editBurn.get_Vertices(0).Z));
@@ -48,8 +48,7 @@ namespace AlvoVex
 
 		private void txtEngineBurn_Validated(object sender, System.EventArgs e)
 		{
-			System.Windows.Forms.TextBox objTxt = (System.Windows.Forms.TextBox)sender;
-			ErrorProvider.SetError(objTxt, "");
+			ErrorProvider.SetError((System.Windows.Forms.TextBox)sender, "");
 		}
 
 		private void _NavLightFillImage(System.Drawing.Image image, float r = 0, float g = 0, float b = 0)
@@ -58,9 +57,9 @@ namespace AlvoVex
 			int green = checked((int)Math.Round(Math.Max(0, Math.Min(255, 255 * g))));
 			int blue = checked((int)Math.Round(Math.Max(0, Math.Min(255, 255 * b))));
 
-			System.Drawing.Graphics _g = System.Drawing.Graphics.FromImage(image);
-			_g.Clear(System.Drawing.Color.FromArgb(255, red, green, blue));
-			_g.Dispose();
+			System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(image);
+			graphics.Clear(System.Drawing.Color.FromArgb(255, red, green, blue));
+			graphics.Dispose();
 		}
 
 		private void tabNavLights_Enter(object sender, System.EventArgs e)
@@ -68,22 +67,18 @@ namespace AlvoVex
 			if (ReferenceEquals(tabMain.Tag, tabMain))
 				return;
 
-			System.Windows.Forms.ComboBox.ObjectCollection jointsA = cboNavLightsName.Items;
+			System.Windows.Forms.ComboBox.ObjectCollection jointNames = cboNavLightsName.Items;
 			Homeworld2.HOD.Joint[] joints = m_HOD.Root.ToArray();
-			jointsA.Clear();
-			int jointsLength = checked(joints.Length - 1);
-			int i;
-			for (i = 0; i <= jointsLength; i = checked(i + 1))
-				jointsA.Add(joints[i].Name);
-			joints = null;
-			jointsA = null;
+			jointNames.Clear();
+			int lastJoint = joints.Length - 1;
+			for (int i = 0; i <= lastJoint; i++)
+				jointNames.Add(joints[i].Name);
 
-			System.Windows.Forms.CheckedListBox.ObjectCollection nlA = cstNavLights.Items;
-			nlA.Clear();
-			int nlCount = checked(m_HOD.NavLights.Count - 1);
-			for (int n = 0; n <= nlCount; n = checked(n + 1))
-				nlA.Add(m_HOD.NavLights[n].ToString(), m_HOD.NavLights[n].Visible);
-			nlA = null;
+			System.Windows.Forms.CheckedListBox.ObjectCollection items = cstNavLights.Items;
+			items.Clear();
+			int lastNavLight = m_HOD.NavLights.Count - 1;
+			for (int n = 0; n <= lastNavLight; n++)
+				items.Add(m_HOD.NavLights[n].ToString(), m_HOD.NavLights[n].Visible);
 
 			if (pbxNavLightsSample.Image == null)
 				pbxNavLightsSample.Image = new System.Drawing.Bitmap(pbxNavLightsSample.ClientSize.Width, pbxNavLightsSample.ClientSize.Height, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
@@ -96,10 +91,10 @@ namespace AlvoVex
 			if (cstNavLights.SelectedIndex == -1)
 				return;
 
-			Homeworld2.HOD.NavLight tagged = m_HOD.NavLights[cstNavLights.SelectedIndex];
-			mnuEditClipboard = new Homeworld2.HOD.NavLight(tagged);
+			Homeworld2.HOD.NavLight navLight = m_HOD.NavLights[cstNavLights.SelectedIndex];
+			mnuEditClipboard = new Homeworld2.HOD.NavLight(navLight);
 
-			m_HOD.NavLights.Remove(tagged);
+			m_HOD.NavLights.Remove(navLight);
 			cstNavLights.Items.RemoveAt(cstNavLights.SelectedIndex);
 		}
 
@@ -199,14 +194,14 @@ namespace AlvoVex
 			Homeworld2.HOD.NavLight nl = new Homeworld2.HOD.NavLight();
 			m_HOD.NavLights.Add(nl);
 			cstNavLights.Items.Add(nl.ToString(), nl.Visible);
-			cstNavLights.SelectedIndex = checked(cstNavLights.Items.Count - 1);
+			cstNavLights.SelectedIndex = cstNavLights.Items.Count - 1;
 		}
 
 		private void cmdNavLightsRemove_Click(object sender, System.EventArgs e)
 		{
 			m_HOD.NavLights.RemoveAt(cstNavLights.SelectedIndex);
 			cstNavLights.Items.RemoveAt(cstNavLights.SelectedIndex);
-			cstNavLights.SelectedIndex = checked(cstNavLights.Items.Count - 1);
+			cstNavLights.SelectedIndex = cstNavLights.Items.Count - 1;
 		}
 
 		private void pbxNavLightsSample_Click(object sender, System.EventArgs e)
@@ -236,7 +231,7 @@ namespace AlvoVex
             System.Windows.Forms.TextBox txt = (System.Windows.Forms.TextBox)sender;
 			if (!txt.Focused)
 				return;
-			if (Operators.CompareString(txt.Text, "", false) == 0)
+			if (string.IsNullOrEmpty(txt.Text))
 				return;
 			if (!ReferenceEquals(sender, txtNavLightsStyle) && !Versioned.IsNumeric(txt.Text))
 				return;
@@ -289,8 +284,7 @@ namespace AlvoVex
 
 		private void txtNavLights_Validated(object sender, System.EventArgs e)
 		{
-			System.Windows.Forms.TextBox objTxt = (System.Windows.Forms.TextBox)sender;
-			ErrorProvider.SetError(objTxt, "");
+			ErrorProvider.SetError((System.Windows.Forms.TextBox)sender, "");
 		}
 
 		private void chkNavLights_CheckedChanged(object sender, System.EventArgs e)
@@ -308,22 +302,18 @@ namespace AlvoVex
 			if (ReferenceEquals(tabMain.Tag, tabMain))
 				return;
 
-			System.Windows.Forms.ComboBox.ObjectCollection jointsA = cboMarkersParent.Items;
+			System.Windows.Forms.ComboBox.ObjectCollection jointNames = cboMarkersParent.Items;
 			Homeworld2.HOD.Joint[] joints = m_HOD.Root.ToArray();
-			jointsA.Clear();
-			int jointsLength = checked(joints.Length - 1);
-			int i;
-			for (i = 0; i <= jointsLength; i = checked(i + 1))
-				jointsA.Add(joints[i].Name);
-			joints = null;
-			jointsA = null;
+			jointNames.Clear();
+			int lastJoint = joints.Length - 1;
+			for (int i = 0; i <= lastJoint; i++)
+				jointNames.Add(joints[i].Name);
 
-            System.Windows.Forms.CheckedListBox.ObjectCollection markerA = cstMarkers.Items;
-			markerA.Clear();
-			int markerCount = checked(m_HOD.Markers.Count - 1);
-			for (int n = 0; n <= markerCount; n = checked(n + 1))
-				markerA.Add(m_HOD.Markers[n].ToString(), m_HOD.Markers[n].Visible);
-			markerA = null;
+            System.Windows.Forms.CheckedListBox.ObjectCollection items = cstMarkers.Items;
+			items.Clear();
+			int lastMarker = m_HOD.Markers.Count - 1;
+			for (int n = 0; n <= lastMarker; n++)
+				items.Add(m_HOD.Markers[n].ToString(), m_HOD.Markers[n].Visible);
 
 			cstMarkers_SelectedIndexChanged(null, System.EventArgs.Empty);
 		}
@@ -369,7 +359,7 @@ namespace AlvoVex
 			while (true)
 			{
                 if (cstMarkers.Items.Contains(insertMarker.ToString() + Conversions.ToString(pasteNum)))
-                    pasteNum = checked(pasteNum + 1);
+                    pasteNum++;
                 else
                 {
                     insertMarker.Name = insertMarker.Name + Conversions.ToString(pasteNum);
@@ -439,18 +429,18 @@ namespace AlvoVex
 
 		private void cmdMarkersAdd_Click(object sender, System.EventArgs e)
 		{
-			int markerNum = checked(cstMarkers.Items.Count + 1);
+			int markerNum = cstMarkers.Items.Count + 1;
 			while (true)
 			{
 				string name = "marker" + Conversions.ToString(markerNum);
 				if (_ListBoxHasString(cstMarkers.Items, name))
-					markerNum = checked(markerNum + 1);
+					markerNum++;
 				else
 				{
 					Homeworld2.HOD.Marker marker = new Homeworld2.HOD.Marker() { Name = name, ParentName = "Root" };
 					m_HOD.Markers.Add(marker);
                     cstMarkers.Items.Add(marker.ToString(), marker.Visible);
-					cstMarkers.SelectedIndex = checked(cstMarkers.Items.Count - 1);
+					cstMarkers.SelectedIndex = cstMarkers.Items.Count - 1;
 					break;
 				}
 			}
@@ -462,7 +452,7 @@ namespace AlvoVex
 			m_HOD.Markers.RemoveAt(cstMarkers.SelectedIndex);
 			m_D3DManager.RenderLoopResume();
 			cstMarkers.Items.RemoveAt(cstMarkers.SelectedIndex);
-			cstMarkers.SelectedIndex = checked(cstMarkers.Items.Count - 1);
+			cstMarkers.SelectedIndex = cstMarkers.Items.Count - 1;
 		}
 
 		private void cmdMarkersRename_Click(object sender, System.EventArgs e)
@@ -472,7 +462,7 @@ namespace AlvoVex
 			while (true)
 			{
 				newName = Interaction.InputBox("Enter new name for marker: ", Text, oldName, -1, -1);
-				if (Operators.CompareString(newName, "", false) == 0)
+				if (string.IsNullOrEmpty(newName))
 					return;
 				if (string.Compare(oldName, newName, true) == 0)
 				{
@@ -503,14 +493,14 @@ namespace AlvoVex
 
 		private void txtMarker_TextChanged(object sender, System.EventArgs e)
 		{
-			System.Windows.Forms.TextBox obj = (System.Windows.Forms.TextBox)sender;
-			if (obj != null && !obj.Focused)
+			System.Windows.Forms.TextBox txt = (System.Windows.Forms.TextBox)sender;
+			if (txt != null && !txt.Focused)
 				return;
-			if (Operators.CompareString(obj.Text, "", false) == 0)
+			if (string.IsNullOrEmpty(txt.Text))
 				return;
-			if (!Versioned.IsNumeric(obj.Text))
+			if (!Versioned.IsNumeric(txt.Text))
 				return;
-			float value = Conversions.ToSingle(obj.Text);
+			float value = Conversions.ToSingle(txt.Text);
             float rotValueInRad = (float)(Math.PI * value / 180d);
 
 			Homeworld2.HOD.Marker editMarker = m_HOD.Markers[cstMarkers.SelectedIndex];
@@ -530,8 +520,7 @@ namespace AlvoVex
 
 		private void txtMarker_Validated(object sender, System.EventArgs e)
 		{
-			System.Windows.Forms.TextBox objTxt = (System.Windows.Forms.TextBox)sender;
-			ErrorProvider.SetError(objTxt, "");
+			ErrorProvider.SetError((System.Windows.Forms.TextBox)sender, "");
 		}
 
 		private void tabDockpaths_Enter(object sender, System.EventArgs e)
@@ -539,14 +528,12 @@ namespace AlvoVex
 			if (ReferenceEquals(tabMain.Tag, tabMain))
 				return;
 
-            System.Windows.Forms.CheckedListBox.ObjectCollection dpAList = cstDockpaths.Items;
-            dpAList.Clear();
+            System.Windows.Forms.CheckedListBox.ObjectCollection items = cstDockpaths.Items;
+            items.Clear();
 
-			int dpCount = checked(m_HOD.Dockpaths.Count - 1);
-			for (int i = 0; i <= dpCount; i = checked(i + 1))
-                dpAList.Add(m_HOD.Dockpaths[i].ToString(), m_HOD.Dockpaths[i].Visible);
-
-            dpAList = null;
+			int lastDockpath = m_HOD.Dockpaths.Count - 1;
+			for (int i = 0; i <= lastDockpath; i++)
+                items.Add(m_HOD.Dockpaths[i].ToString(), m_HOD.Dockpaths[i].Visible);
 
             cstDockpaths_SelectedIndexChanged(null, System.EventArgs.Empty);
 		}
@@ -592,7 +579,7 @@ namespace AlvoVex
             while (true)
             {
                 if (cstDockpaths.Items.Contains(insertDockpath.ToString() + Conversions.ToString(pasteNum)))
-                    pasteNum = checked(pasteNum + 1);
+                    pasteNum++;
                 else
                 {
                     insertDockpath.Name = insertDockpath.Name + Conversions.ToString(pasteNum);

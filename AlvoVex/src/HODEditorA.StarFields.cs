@@ -157,10 +157,10 @@ namespace AlvoVex
                 {
                     for (int k = 0; k <= m_HOD.BackgroundMeshes[i].get_Part(j).Vertices.Count - 1; k++)
                     {
-                        var S = (m_HOD.BackgroundMeshes[i].get_Part(j).Vertices.get_Vertex(k).Position - P).LengthSq();
-                        if (minDist > S)
+                        var distSq = (m_HOD.BackgroundMeshes[i].get_Part(j).Vertices.get_Vertex(k).Position - P).LengthSq();
+                        if (minDist > distSq)
                         {
-                            minDist = S;
+                            minDist = distSq;
                             ind = i;
                         }
                     }
@@ -173,15 +173,15 @@ namespace AlvoVex
         private bool _MakeStarFieldTexture(List<Star> stars)
         {
             // Ask for texture size
-            string test;
+            string input;
             int w;
             while (true)
             {
-                test = Interaction.InputBox("Enter width of output image:", Text, Conversions.ToString(2048), -1, -1);
+                input = Interaction.InputBox("Enter width of output image:", Text, Conversions.ToString(2048), -1, -1);
                 // An empty answer, which is also what Cancel returns, stops the export.
-                if (Operators.CompareString(test, "", false) == 0)
+                if (string.IsNullOrEmpty(input))
                     return false;
-                if (!Int32.TryParse(test, out w))
+                if (!Int32.TryParse(input, out w))
                     Interaction.MsgBox("Please enter a valid integer!", MsgBoxStyle.Information, Text);
                 else if (w <= 0)
                     Interaction.MsgBox("Please enter a positive value!", MsgBoxStyle.Information, Text);
@@ -191,10 +191,10 @@ namespace AlvoVex
             int h;
             while (true)
             {
-                test = Interaction.InputBox("Enter height of output image:", Text, Conversions.ToString(1024), -1, -1);
-                if (Operators.CompareString(test, "", false) == 0)
+                input = Interaction.InputBox("Enter height of output image:", Text, Conversions.ToString(1024), -1, -1);
+                if (string.IsNullOrEmpty(input))
                     return false;
-                if (!Int32.TryParse(test, out h))
+                if (!Int32.TryParse(input, out h))
                     Interaction.MsgBox("Please enter a valid integer!", MsgBoxStyle.Information, Text);
                 else if (h <= 0)
                     Interaction.MsgBox("Please enter a positive value!", MsgBoxStyle.Information, Text);
@@ -220,8 +220,8 @@ namespace AlvoVex
                 uv.X *= w - 1;
                 uv.Y *= h - 1;
                 // Rounds to the nearest pixel, kept inside the image.
-                uv.X = (float)Math.Round(Math.Max(0.0f, Math.Min((float)(w - 1), uv.X)));
-                uv.Y = (float)Math.Round(Math.Max(0.0f, Math.Min((float)(h - 1), uv.Y)));
+                uv.X = (float)Math.Round(Math.Max(0.0f, Math.Min(w - 1, uv.X)));
+                uv.Y = (float)Math.Round(Math.Max(0.0f, Math.Min(h - 1, uv.Y)));
 
                 ColorValue C = stars[i].Colour;
                 // Size is written back as alpha divided by 10 and clamped to 0..1, so any size of
@@ -281,7 +281,7 @@ namespace AlvoVex
             if (ok)
             {
                 // Builds all rows first and adds them in one call.
-                var R = new DataGridViewRow[m_HOD.StarFields[cstStarFields.SelectedIndex].Count - 1 + 1];
+                var R = new DataGridViewRow[m_HOD.StarFields[cstStarFields.SelectedIndex].Count];
                 for (int i = 0; i <= m_HOD.StarFields[cstStarFields.SelectedIndex].Count - 1; i++)
                 {
                     Star S = m_HOD.StarFields[cstStarFields.SelectedIndex][i];
@@ -326,12 +326,12 @@ namespace AlvoVex
         {
             // Inserts a zeroed star above the current row, or at the end when there is none. The
             // model is updated through RowsAdded.
-            Star newrow = default(Star);
+            Star newStar = default(Star);
             if (cstStarFields.SelectedIndex == -1)
                 return;
 
             DataGridViewRow R = new DataGridViewRow();
-            R.SetValues(newrow.Position.X, newrow.Position.Y, newrow.Position.Z, newrow.Size, newrow.Colour.Red, newrow.Colour.Green, newrow.Colour.Blue);
+            R.SetValues(newStar.Position.X, newStar.Position.Y, newStar.Position.Z, newStar.Size, newStar.Colour.Red, newStar.Colour.Green, newStar.Colour.Blue);
             if (dgvStarfields.CurrentRow == null)
                 dgvStarfields.Rows.Add(R);
             else
@@ -344,15 +344,15 @@ namespace AlvoVex
                 return;
 
             List<DataGridViewRow> coll = new List<DataGridViewRow>();
-            foreach (DataGridViewRow S in dgvStarfields.SelectedRows)
-                coll.Add(S);
+            foreach (DataGridViewRow row in dgvStarfields.SelectedRows)
+                coll.Add(row);
             // With no full rows selected, falls back to the row holding the current cell.
             if (coll.Count == 0 && dgvStarfields.CurrentRow != null)
                 coll.Add(dgvStarfields.CurrentRow);
             if (coll.Count == 0)
                 Interaction.MsgBox("No star to remove!", MsgBoxStyle.Information, Text);
-            foreach (DataGridViewRow S in coll)
-                dgvStarfields.Rows.Remove(S);
+            foreach (DataGridViewRow row in coll)
+                dgvStarfields.Rows.Remove(row);
             coll.Clear();
             coll = null;
         }
@@ -445,7 +445,7 @@ namespace AlvoVex
             // Rejects the edit unless the text is non-empty and numeric.
             e.Cancel = true;
             string newtext = Conversions.ToString(dgvStarfields[e.ColumnIndex, e.RowIndex].EditedFormattedValue);
-            if (Operators.CompareString(newtext, "", false) == 0)
+            if (string.IsNullOrEmpty(newtext))
                 return;
             if (!Versioned.IsNumeric(newtext))
                 return;
@@ -459,11 +459,11 @@ namespace AlvoVex
             if (e.RowIndex == -1)
                 return;
             string newtext = Conversions.ToString(dgvStarfields[e.ColumnIndex, e.RowIndex].EditedFormattedValue);
-            if (Operators.CompareString(newtext, "", false) == 0)
+            if (string.IsNullOrEmpty(newtext))
                 return;
             if (!Versioned.IsNumeric(newtext))
                 return;
-            float snewtext = Conversions.ToSingle(newtext);
+            float value = Conversions.ToSingle(newtext);
 
             // The star is copied out, changed and written back whole, which works whether Star is
             // a value type or a reference type.
@@ -472,43 +472,43 @@ namespace AlvoVex
             {
                 case 0:
                     {
-                        S.Position = new Vector3(snewtext, S.Position.Y, S.Position.Z);
+                        S.Position = new Vector3(value, S.Position.Y, S.Position.Z);
                         break;
                     }
 
                 case 1:
                     {
-                        S.Position = new Vector3(S.Position.X, snewtext, S.Position.Z);
+                        S.Position = new Vector3(S.Position.X, value, S.Position.Z);
                         break;
                     }
 
                 case 2:
                     {
-                        S.Position = new Vector3(S.Position.X, S.Position.Y, snewtext);
+                        S.Position = new Vector3(S.Position.X, S.Position.Y, value);
                         break;
                     }
 
                 case 3:
                     {
-                        S.Size = snewtext;
+                        S.Size = value;
                         break;
                     }
 
                 case 4:
                     {
-                        S.Colour = new ColorValue(snewtext, S.Colour.Green, S.Colour.Blue);
+                        S.Colour = new ColorValue(value, S.Colour.Green, S.Colour.Blue);
                         break;
                     }
 
                 case 5:
                     {
-                        S.Colour = new ColorValue(S.Colour.Red, snewtext, S.Colour.Blue);
+                        S.Colour = new ColorValue(S.Colour.Red, value, S.Colour.Blue);
                         break;
                     }
 
                 case 6:
                     {
-                        S.Colour = new ColorValue(S.Colour.Red, S.Colour.Green, snewtext);
+                        S.Colour = new ColorValue(S.Colour.Red, S.Colour.Green, value);
                         break;
                     }
 
@@ -622,7 +622,7 @@ namespace AlvoVex
                 return;
             // Removes from the highest index down so the earlier indices in the range stay valid
             // while items are removed.
-            for (int i = e.RowCount - 1; i >= 0; i += -1)
+            for (int i = e.RowCount - 1; i >= 0; i--)
                 m_HOD.StarFields[cstStarFields.SelectedIndex].Remove(e.RowIndex + i);
         }
 
@@ -669,7 +669,7 @@ namespace AlvoVex
             {
                 txtStarFieldsTStarName.Text = m_HOD.StarFieldsT[cstStarFieldsT.SelectedIndex].Texture;
                 // Builds all rows first and adds them in one call.
-                var R = new DataGridViewRow[m_HOD.StarFieldsT[cstStarFieldsT.SelectedIndex].Count - 1 + 1];
+                var R = new DataGridViewRow[m_HOD.StarFieldsT[cstStarFieldsT.SelectedIndex].Count];
                 for (int i = 0; i <= m_HOD.StarFieldsT[cstStarFieldsT.SelectedIndex].Count - 1; i++)
                 {
                     Star S = m_HOD.StarFieldsT[cstStarFieldsT.SelectedIndex][i];

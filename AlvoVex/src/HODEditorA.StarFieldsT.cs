@@ -89,7 +89,7 @@ namespace AlvoVex
             // Rejects the edit unless the text is non-empty and numeric.
             e.Cancel = true;
             string newtext = Conversions.ToString(dgvStarFieldsT[e.ColumnIndex, e.RowIndex].EditedFormattedValue);
-            if (Operators.CompareString(newtext, "", false) == 0)
+            if (string.IsNullOrEmpty(newtext))
                 return;
             if (!Versioned.IsNumeric(newtext))
                 return;
@@ -103,7 +103,7 @@ namespace AlvoVex
             if (e.RowIndex == -1)
                 return;
             string newtext = Conversions.ToString(dgvStarFieldsT[e.ColumnIndex, e.RowIndex].EditedFormattedValue);
-            if (Operators.CompareString(newtext, "", false) == 0)
+            if (string.IsNullOrEmpty(newtext))
                 return;
             if (!Versioned.IsNumeric(newtext))
                 return;

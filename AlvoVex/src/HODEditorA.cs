@@ -40,14 +40,11 @@ namespace AlvoVex
                 {
                     if (lstShipMeshes.Items.Contains(item.ToString() + Conversions.ToString(i)))
                     {
-                        i = unchecked(i + 1);
+                        i++;
                         continue;
                     }
-                    MultiMesh multiMesh = item;
-                    MultiMesh multiMesh2 = multiMesh;
-                    // Both locals refer to the clipboard object, so this renames the pasted mesh
-                    // in place before it is added.
-                    multiMesh.Name = multiMesh2.Name + Conversions.ToString(i);
+                    // This renames the clipboard object itself before it is added.
+                    item.Name = item.Name + Conversions.ToString(i);
                     m_HOD.MultiMeshes.Add(item);
                     lstShipMeshes.Items.Add(item.ToString());
                     break;
@@ -96,8 +93,8 @@ namespace AlvoVex
                 cstShipMeshesLODs_SelectedIndexChanged(null, EventArgs.Empty);
                 // Range is 0..LOD.Count-1, so a mesh with no LODs adds nothing. Each box's check
                 // state comes from get_Visible for that LOD index.
-                int num = unchecked(m_HOD.MultiMeshes[lstShipMeshes.SelectedIndex].LOD.Count - 1);
-                for (int i = 0; i <= num; i = unchecked(i + 1))
+                int lastLOD = m_HOD.MultiMeshes[lstShipMeshes.SelectedIndex].LOD.Count - 1;
+                for (int i = 0; i <= lastLOD; i++)
                     this.cstShipMeshesLODs.Items.Add("LOD " + Conversions.ToString(i), m_HOD.MultiMeshes[lstShipMeshes.SelectedIndex].get_Visible(i));
             }
         }
@@ -106,22 +103,22 @@ namespace AlvoVex
         {
             // The search starts at Count+1, so an empty list gives "Ship Mesh 1". A taken name
             // pushes the number up until a free one turns up.
-            int num = unchecked(lstShipMeshes.Items.Count + 1);
+            int meshNumber = lstShipMeshes.Items.Count + 1;
             do
             {
-                string item = "Ship Mesh " + Conversions.ToString(num);
-                if (_ListBoxHasString(lstShipMeshes.Items, item))
-                    num = unchecked(num + 1);
+                string name = "Ship Mesh " + Conversions.ToString(meshNumber);
+                if (_ListBoxHasString(lstShipMeshes.Items, name))
+                    meshNumber++;
                 else
                 {
                     m_HOD.MultiMeshes.Add(new MultiMesh {
-                        Name = item,
+                        Name = name,
                         ParentName = "Root"
                     });
-                    lstShipMeshes.Items.Add(item);
+                    lstShipMeshes.Items.Add(name);
                     // Selecting the new row raises SelectedIndexChanged, which enables the buttons
                     // and fills the LOD list.
-                    lstShipMeshes.SelectedIndex = unchecked(this.lstShipMeshes.Items.Count - 1);
+                    lstShipMeshes.SelectedIndex = this.lstShipMeshes.Items.Count - 1;
                     break;
                 }
             }
@@ -138,7 +135,7 @@ namespace AlvoVex
             lstShipMeshes.Items.RemoveAt(this.lstShipMeshes.SelectedIndex);
             // On an emptied list this sets -1, and the selection handler then disables the mesh
             // buttons.
-            this.lstShipMeshes.SelectedIndex = unchecked(this.lstShipMeshes.Items.Count - 1);
+            this.lstShipMeshes.SelectedIndex = this.lstShipMeshes.Items.Count - 1;
         }
 
         private void cmdShipMeshesRename_Click(object sender, EventArgs e)
@@ -177,15 +174,15 @@ namespace AlvoVex
 
         private void cmdShipMeshesRenormal_Click(object sender, System.EventArgs e)
         {
-            var multImesh = m_HOD.MultiMeshes[lstShipMeshes.SelectedIndex];
-            if (multImesh.LOD.Count == 0) {
+            var multiMesh = m_HOD.MultiMeshes[lstShipMeshes.SelectedIndex];
+            if (multiMesh.LOD.Count == 0) {
                 Interaction.MsgBox("Mesh has no LODs to recalculate normals!", MsgBoxStyle.Information, Text);
                 return;
             }
             // Every LOD is unlocked, recalculated and relocked within a single pause.
             m_D3DManager.RenderLoopPause();
-            int num = unchecked(multImesh.LOD.Count - 1);
-            for (int index = 0; index <= num; index = unchecked(index + 1))
+            int lastLOD = multiMesh.LOD.Count - 1;
+            for (int index = 0; index <= lastLOD; index++)
             {
                 BasicMesh mesh = m_HOD.MultiMeshes[lstShipMeshes.SelectedIndex].LOD[index];
                 // The mesh is only recalculated while unlocked; the render loop is paused so it
@@ -199,14 +196,14 @@ namespace AlvoVex
 
         private void cmdShipMeshesRetangent_Click(object sender, System.EventArgs e)
         {
-            var multImesh = m_HOD.MultiMeshes[lstShipMeshes.SelectedIndex];
-            if (multImesh.LOD.Count == 0) {
+            var multiMesh = m_HOD.MultiMeshes[lstShipMeshes.SelectedIndex];
+            if (multiMesh.LOD.Count == 0) {
                 Interaction.MsgBox("Mesh has no LODs to recalculate tangents!", MsgBoxStyle.Information, Text);
                 return;
             }
             m_D3DManager.RenderLoopPause();
-            int num = unchecked(multImesh.LOD.Count - 1);
-            for (int index = 0; index <= num; index = unchecked(index + 1))
+            int lastLOD = multiMesh.LOD.Count - 1;
+            for (int index = 0; index <= lastLOD; index++)
             {
                 BasicMesh mesh = m_HOD.MultiMeshes[lstShipMeshes.SelectedIndex].LOD[index];
                 mesh.Unlock(); // probably loses us some performance in frequent-usage scenarios, but otherwise this method fails due to attempted Buffer/Device operation while device in use
@@ -272,7 +269,7 @@ namespace AlvoVex
             m_HOD.MultiMeshes[lstShipMeshes.SelectedIndex].LOD.Add(mesh);
             // The new LOD is last, so its index is Count-1, and its visibility is read at that
             // index.
-            int iLOD = unchecked(m_HOD.MultiMeshes[lstShipMeshes.SelectedIndex].LOD.Count - 1);
+            int iLOD = m_HOD.MultiMeshes[lstShipMeshes.SelectedIndex].LOD.Count - 1;
             cstShipMeshesLODs.Items.Add("LOD " + Conversions.ToString(iLOD), m_HOD.MultiMeshes[lstShipMeshes.SelectedIndex].get_Visible(iLOD));
         }
 
@@ -331,10 +328,10 @@ namespace AlvoVex
             m_D3DManager.RenderLoopPause();
             m_HOD.MultiMeshes[lstShipMeshes.SelectedIndex].LOD.RemoveAt(itemIndex);
             cstShipMeshesLODs.Items.RemoveAt(itemIndex);
-            int num = unchecked(cstShipMeshesLODs.Items.Count - 1);
+            int lastRow = cstShipMeshesLODs.Items.Count - 1;
             // Rows from the removed index on are renamed so captions stay "LOD 0..n-1": after
             // removing LOD 1 of 0,1,2, the old "LOD 2" becomes "LOD 1".
-            for (int index = itemIndex; index <= num; index = unchecked(index + 1))
+            for (int index = itemIndex; index <= lastRow; index++)
             {
                 cstShipMeshesLODs.Items[index] = "LOD " + Conversions.ToString(index);
                 cstShipMeshesLODs.SetItemChecked(index, m_HOD.MultiMeshes[lstShipMeshes.SelectedIndex].get_Visible(index));
@@ -394,7 +391,7 @@ namespace AlvoVex
                 importedMesh.RemoveAll();
                 importedMesh = null;
             }
-            if (!(importedMesh == null))
+            if (importedMesh != null)
             {
                 m_D3DManager.RenderLoopPause();
                 m_HOD.MultiMeshes[lstShipMeshes.SelectedIndex].LOD[this.cstShipMeshesLODs.SelectedIndex].Unlock();
@@ -410,8 +407,8 @@ namespace AlvoVex
 
                 // Material substitution runs once per imported part, after the LOD is relocked,
                 // naming each part's material as it was in the file.
-                int num = unchecked(importedMesh.PartCount - 1);
-                for (int index = 0; index <= num; index = unchecked(index + 1))
+                int lastPart = importedMesh.PartCount - 1;
+                for (int index = 0; index <= lastPart; index++)
                 {
                     var substituteDialog = new MaterialSubstitute(
                         index,
@@ -425,7 +422,6 @@ namespace AlvoVex
 
                 // We've finished with `importedMesh`, so we dispose of it
                 importedMesh.RemoveAll();
-                importedMesh = null;
             }
 
             // The result window appears even when the import failed.
@@ -474,8 +470,8 @@ namespace AlvoVex
             // afterwards.
             _PrepareBasicMeshForExport(currentMesh);
 
-            int num5 = unchecked(currentMesh.PartCount - 1);
-            for (int index = 0; index <= num5; index = unchecked(index + 1))
+            int lastPart = currentMesh.PartCount - 1;
+            for (int index = 0; index <= lastPart; index++)
             {
                 var dialog = new MaterialSubstitute(index, currentMesh, m_HOD, currentMesh.get_Material(index).Name);
                 dialog.ShowDialog();
@@ -523,19 +519,16 @@ namespace AlvoVex
             // The parent list is rebuilt from every joint under Root each time the tab is entered.
             Joint[] allJoints = m_HOD.Root.ToArray();
             parents.Clear();
-            int num = allJoints.Length - 1;
-            for (int i = 0; i <= num; i++)
+            int lastIndex = allJoints.Length - 1;
+            for (int i = 0; i <= lastIndex; i++)
                 parents.Add(allJoints[i].Name);
-            allJoints = null;
-            parents = null;
 
             // Fill goblin listbox
             var goblins = cstGoblins.Items;
             goblins.Clear();
-            num = unchecked(m_HOD.GoblinMeshes.Count - 1);
-            for (int i = 0; i <= num; i++)
+            lastIndex = m_HOD.GoblinMeshes.Count - 1;
+            for (int i = 0; i <= lastIndex; i++)
                 goblins.Add(m_HOD.GoblinMeshes[i].ToString(), m_HOD.GoblinMeshes[i].Visible);
-            goblins = null;
 
             // Force selectionchanged to fire to avoid duplication effort here
             cstGoblins_SelectedIndexChanged(null, EventArgs.Empty);
@@ -582,17 +575,14 @@ namespace AlvoVex
                 cstGoblins.Items.Add(gobboMesh.ToString(), gobboMesh.Visible);
             }
             else {
-                // Clashing names get a number from 2 on. Here the increment is checked, unlike the
-                // ship mesh paste.
+                // Clashing names get a number from 2 on.
                 int i = 2;
                 while (true) {
                     if (cstGoblins.Items.Contains(gobboMesh.ToString() + Conversions.ToString(i))) {
-                        i = checked(i + 1);
+                        i++;
                     }
                     else {
-                        GoblinMesh gobboMesh2 = gobboMesh;
-                        GoblinMesh gobboMesh3 = gobboMesh2;
-                        gobboMesh2.Name = gobboMesh3.Name + Conversions.ToString(i); // Store new name
+                        gobboMesh.Name = gobboMesh.Name + Conversions.ToString(i); // Store new name
                         m_HOD.GoblinMeshes.Add(gobboMesh);
                         cstGoblins.Items.Add(gobboMesh.ToString(), gobboMesh.Visible); // Display new name
                         break;

@@ -1,8 +1,5 @@
-#pragma warning disable
 namespace GenericMath.MathFunctions
 {
-    [Microsoft.VisualBasic.CompilerServices.StandardModule]
-    [Microsoft.VisualBasic.HideModuleName]
     internal sealed class Single
     {
         private static float UnitStep(float value)
@@ -16,20 +13,20 @@ namespace GenericMath.MathFunctions
 
         private static float Asinh(float value)
         {
-            return (float)System.Math.Log(value + System.Math.Sqrt((double)(value * value + 1f)));
+            return (float)System.Math.Log(value + System.Math.Sqrt(value * value + 1f));
         }
 
         private static float Acosh(float value)
         {
             // Defined only for value >= 1; below that the square root gives NaN.
-            return (float)System.Math.Log(value + System.Math.Sqrt((double)(value * value - 1f)));
+            return (float)System.Math.Log(value + System.Math.Sqrt(value * value - 1f));
         }
 
         private static float Atanh(float value)
         {
             // Defined only for -1 < value < 1; at 1 the denominator is zero and the log is
             // infinite.
-            return (float)(0.5 * System.Math.Log((double)((1f + value) / (1f - value))));
+            return (float)(0.5 * System.Math.Log((1f + value) / (1f - value)));
         }
 
         private static float Acosech(float value)
@@ -37,20 +34,20 @@ namespace GenericMath.MathFunctions
             // The inverse cosecant is asinh(1/value), so reciprocating first reuses the asinh
             // formula; zero gives infinity.
             value = 1 / value;
-            return (float)System.Math.Log(value + System.Math.Sqrt((double)(value * value + 1f)));
+            return (float)System.Math.Log(value + System.Math.Sqrt(value * value + 1f));
         }
 
         private static float Asech(float value)
         {
             // The inverse secant is acosh(1/value), so it is defined only for 0 < value <= 1.
             value = 1 / value;
-            return (float)System.Math.Log(value + System.Math.Sqrt((double)(value * value - 1f)));
+            return (float)System.Math.Log(value + System.Math.Sqrt(value * value - 1f));
         }
 
         private static float Acoth(float value)
         {
             // Defined only for |value| > 1, where the log argument is positive.
-            return (float)(0.5 * System.Math.Log((double)((value + 1f) / (value - 1f))));
+            return (float)(0.5 * System.Math.Log((value + 1f) / (value - 1f)));
         }
 
         internal static void Initialize()

@@ -1,11 +1,7 @@
-using Microsoft.VisualBasic;
-using Microsoft.VisualBasic.CompilerServices;
 using System;
 
 namespace GenericMath.Operators
 {
-    [StandardModule]
-    [HideModuleName]
     internal sealed class Single
     {
         /// <summary>
@@ -20,22 +16,22 @@ namespace GenericMath.Operators
 
         internal static void Initialize()
         {
-            Arithmetic<float>.UnaryPlus = (Func<float, float>)(V => V);
-            Arithmetic<float>.UnaryMinus = (Func<float, float>)(V => -V);
-            Arithmetic<float>.Add = (Func<float, float, float>)((L, R) => L + R);
-            Arithmetic<float>.Subtract = (Func<float, float, float>)((L, R) => L - R);
-            Arithmetic<float>.Multiply = (Func<float, float, float>)((L, R) => L * R);
+            Arithmetic<float>.UnaryPlus = V => V;
+            Arithmetic<float>.UnaryMinus = V => -V;
+            Arithmetic<float>.Add = (L, R) => L + R;
+            Arithmetic<float>.Subtract = (L, R) => L - R;
+            Arithmetic<float>.Multiply = (L, R) => L * R;
             // Float division by zero gives infinity or NaN rather than throwing.
-            Arithmetic<float>.Divide = (Func<float, float, float>)((L, R) => L / R);
-            Arithmetic<float>.Power = (Func<float, float, float>)((L, R) => (float)Math.Pow(L, R));
-            Arithmetic<float>.IntegerDivide = new Func<float, float, float>(IntegerDivide);
-            Arithmetic<float>.Modulus = (Func<float, float, float>)((L, R) => L % R);
-            Arithmetic<float>.Equal = (Func<float, float, bool>)((L, R) => L == R);
-            Arithmetic<float>.NotEqual = (Func<float, float, bool>)((L, R) => L != R);
-            Arithmetic<float>.LessThan = (Func<float, float, bool>)((L, R) => L < R);
-            Arithmetic<float>.LessThanEqual = (Func<float, float, bool>)((L, R) => L <= R);
-            Arithmetic<float>.MoreThan = (Func<float, float, bool>)((L, R) => L > R);
-            Arithmetic<float>.MoreThanEqual = (Func<float, float, bool>)((L, R) => L >= R);
+            Arithmetic<float>.Divide = (L, R) => L / R;
+            Arithmetic<float>.Power = (L, R) => (float)Math.Pow(L, R);
+            Arithmetic<float>.IntegerDivide = IntegerDivide;
+            Arithmetic<float>.Modulus = (L, R) => L % R;
+            Arithmetic<float>.Equal = (L, R) => L == R;
+            Arithmetic<float>.NotEqual = (L, R) => L != R;
+            Arithmetic<float>.LessThan = (L, R) => L < R;
+            Arithmetic<float>.LessThanEqual = (L, R) => L <= R;
+            Arithmetic<float>.MoreThan = (L, R) => L > R;
+            Arithmetic<float>.MoreThanEqual = (L, R) => L >= R;
         }
     }
 }

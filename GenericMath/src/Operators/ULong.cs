@@ -1,11 +1,7 @@
-using Microsoft.VisualBasic;
-using Microsoft.VisualBasic.CompilerServices;
 using System;
 
 namespace GenericMath.Operators
 {
-    [StandardModule]
-    [HideModuleName]
     internal sealed class ULong
     {
         /// <summary>
@@ -21,27 +17,27 @@ namespace GenericMath.Operators
 
         internal static void Initialize()
         {
-            Arithmetic<ulong>.UnaryPlus = (Func<ulong, ulong>)(V => V);
-            Arithmetic<ulong>.UnaryMinus = new Func<ulong, ulong>(UnaryMinus);
+            Arithmetic<ulong>.UnaryPlus = V => V;
+            Arithmetic<ulong>.UnaryMinus = UnaryMinus;
             // Checked arithmetic throws on wrap-around, so 0 - 1 fails rather than yielding
             // ulong.MaxValue.
-            Arithmetic<ulong>.Add = (Func<ulong, ulong, ulong>)((L, R) => checked(L + R));
-            Arithmetic<ulong>.Subtract = (Func<ulong, ulong, ulong>)((L, R) => checked(L - R));
-            Arithmetic<ulong>.Multiply = (Func<ulong, ulong, ulong>)((L, R) => checked(L * R));
+            Arithmetic<ulong>.Add = (L, R) => checked(L + R);
+            Arithmetic<ulong>.Subtract = (L, R) => checked(L - R);
+            Arithmetic<ulong>.Multiply = (L, R) => checked(L * R);
             // Unsigned division truncates, so Divide and IntegerDivide give the same result and a
             // zero divisor throws.
-            Arithmetic<ulong>.Divide = (Func<ulong, ulong, ulong>)((L, R) => L / R);
+            Arithmetic<ulong>.Divide = (L, R) => L / R;
             // Computed in double and rounded; the checked cast throws when the result exceeds the
             // ulong range.
-            Arithmetic<ulong>.Power = (Func<ulong, ulong, ulong>)((L, R) => checked((ulong)Math.Round(Math.Pow(L, R))));
-            Arithmetic<ulong>.IntegerDivide = (Func<ulong, ulong, ulong>)((L, R) => L / R);
-            Arithmetic<ulong>.Modulus = (Func<ulong, ulong, ulong>)((L, R) => L % R);
-            Arithmetic<ulong>.Equal = (Func<ulong, ulong, bool>)((L, R) => L == R);
-            Arithmetic<ulong>.NotEqual = (Func<ulong, ulong, bool>)((L, R) => L != R);
-            Arithmetic<ulong>.LessThan = (Func<ulong, ulong, bool>)((L, R) => L < R);
-            Arithmetic<ulong>.LessThanEqual = (Func<ulong, ulong, bool>)((L, R) => L <= R);
-            Arithmetic<ulong>.MoreThan = (Func<ulong, ulong, bool>)((L, R) => L > R);
-            Arithmetic<ulong>.MoreThanEqual = (Func<ulong, ulong, bool>)((L, R) => L >= R);
+            Arithmetic<ulong>.Power = (L, R) => checked((ulong)Math.Round(Math.Pow(L, R)));
+            Arithmetic<ulong>.IntegerDivide = (L, R) => L / R;
+            Arithmetic<ulong>.Modulus = (L, R) => L % R;
+            Arithmetic<ulong>.Equal = (L, R) => L == R;
+            Arithmetic<ulong>.NotEqual = (L, R) => L != R;
+            Arithmetic<ulong>.LessThan = (L, R) => L < R;
+            Arithmetic<ulong>.LessThanEqual = (L, R) => L <= R;
+            Arithmetic<ulong>.MoreThan = (L, R) => L > R;
+            Arithmetic<ulong>.MoreThanEqual = (L, R) => L >= R;
         }
     }
 }

@@ -1,11 +1,7 @@
-using Microsoft.VisualBasic;
-using Microsoft.VisualBasic.CompilerServices;
 using System;
 
 namespace GenericMath.Operators
 {
-	[StandardModule]
-	[HideModuleName]
 	internal sealed class UShort
 	{
 		/// <summary>
@@ -23,7 +19,7 @@ namespace GenericMath.Operators
 		internal static void Initialize()
 		{
 			Arithmetic<ushort>.UnaryPlus = (V) => V;
-			Arithmetic<ushort>.UnaryMinus = new Func<ushort, ushort>(UnaryMinus);
+			Arithmetic<ushort>.UnaryMinus = UnaryMinus;
 			// The operands widen to int, so the checked narrowing cast is what detects overflow:
 			// 65535 + 1 = 65536 throws.
 			Arithmetic<ushort>.Add = (L, R) => checked((ushort)(L + R));

@@ -23,7 +23,6 @@ namespace AlvoVex
             int animCount = m_MAD.Animations.Count - 1;
             for (int i = 0; i <= animCount; i++)
                 anims.Add(m_MAD.Animations[i].ToString());
-            anims = null;
 
             lstAnimations_SelectedIndexChanged(null, EventArgs.Empty);
         }

@@ -27,14 +27,14 @@ namespace AlvoVex
 		private void txtAnimationsJoints_Validated(object sender, System.EventArgs e)
 		{
 			ErrorProvider.SetError((TextBox)sender, "");
-			var tmpAJoint = m_MAD.Animations[lstAnimations.SelectedIndex].Joints[lstAnimationsJoints.SelectedIndex];
+			var joint = m_MAD.Animations[lstAnimations.SelectedIndex].Joints[lstAnimationsJoints.SelectedIndex];
 			if (object.ReferenceEquals(sender, txtAnimationsJointsTime))
 			{
-				tmpAJoint.set_KeyframeTime(sldAnimationsTime.Value, Conversions.ToDouble(txtAnimationsJointsTime.Text));
-				var loopTo = checked(tmpAJoint.KeyframeCount - 1);
-				for (int i = 0, loopTo1 = loopTo; i <= loopTo1; i++)
+				joint.set_KeyframeTime(sldAnimationsTime.Value, Conversions.ToDouble(txtAnimationsJointsTime.Text));
+				int lastKeyframe = joint.KeyframeCount - 1;
+				for (int i = 0; i <= lastKeyframe; i++)
 				{
-					if (tmpAJoint.get_KeyframeTime(i) == Conversions.ToDouble(txtAnimationsJointsTime.Text))
+					if (joint.get_KeyframeTime(i) == Conversions.ToDouble(txtAnimationsJointsTime.Text))
 					{
 						sldAnimationsTime.Focus();
 						sldAnimationsTime.Value = i;

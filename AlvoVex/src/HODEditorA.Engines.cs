@@ -53,7 +53,6 @@ namespace AlvoVex
                 }
 
                 newMesh.RemoveAll();
-                newMesh = null;
             }
 
             lIOResult.Show();
@@ -77,7 +76,6 @@ namespace AlvoVex
             shapes.Clear();
             for (int i = 0; i <= m_HOD.EngineShapes.Count - 1; i++)
                 shapes.Add(m_HOD.EngineShapes[i].ToString(), m_HOD.EngineShapes[i].Visible);
-            shapes = null;
 
             cstEngineShapes_SelectedIndexChanged(null, EventArgs.Empty);
         }
@@ -180,7 +178,6 @@ namespace AlvoVex
             glows.Clear();
             for (int i = 0; i <= m_HOD.EngineGlows.Count - 1; i++)
                 glows.Add(m_HOD.EngineGlows[i].ToString(), m_HOD.EngineGlows[i].Visible);
-            glows = null;
 
             cstEngineGlows_SelectedIndexChanged(null, EventArgs.Empty);
         }
@@ -350,7 +347,6 @@ namespace AlvoVex
             burns.Clear();
             for (int i = 0; i <= m_HOD.EngineBurns.Count - 1; i++)
                 burns.Add(m_HOD.EngineBurns[i].ToString(), m_HOD.EngineBurns[i].Visible);
-            burns = null;
 
             cstEngineBurns_SelectedIndexChanged(null, EventArgs.Empty);
         }

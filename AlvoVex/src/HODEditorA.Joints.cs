@@ -246,14 +246,14 @@ namespace AlvoVex
 
         private void txtJoints_TextChanged(object sender, EventArgs e)
         {
-            TextBox obj = (TextBox)sender;
-            if (!obj.Focused)
+            TextBox txt = (TextBox)sender;
+            if (!txt.Focused)
                 return;
-            if (string.IsNullOrEmpty(obj.Text))
+            if (string.IsNullOrEmpty(txt.Text))
                 return;
-            if (!Versioned.IsNumeric(obj.Text))
+            if (!Versioned.IsNumeric(txt.Text))
                 return;
-            float value = Conversions.ToSingle(obj.Text);
+            float value = Conversions.ToSingle(txt.Text);
             float rotValueInRad = (float)(Math.PI * value / 180d);
 
             Joint joint = (Joint)tvwJoints.SelectedNode.Tag;
@@ -286,8 +286,7 @@ namespace AlvoVex
 
         private void txtJoints_Validated(object sender, EventArgs e)
         {
-            TextBox objTxt = (TextBox)sender;
-            ErrorProvider.SetError(objTxt, "");
+            ErrorProvider.SetError((TextBox)sender, "");
         }
 
         private void tabCM_Enter(object sender, EventArgs e)
@@ -299,7 +298,6 @@ namespace AlvoVex
             lst.Clear();
             for (int i = 0; i <= m_HOD.CollisionMeshes.Count - 1; i++)
                 lst.Add(m_HOD.CollisionMeshes[i].ToString(), m_HOD.CollisionMeshes[i].Visible);
-            lst = null;
 
             cstCM_SelectedIndexChanged(null, EventArgs.Empty);
         }
@@ -370,14 +368,14 @@ namespace AlvoVex
 
         private void txtCM_TextChanged(object sender, EventArgs e)
         {
-            TextBox obj = (TextBox)sender;
-            if (!obj.Focused)
+            TextBox txt = (TextBox)sender;
+            if (!txt.Focused)
                 return;
-            if (string.IsNullOrEmpty(obj.Text))
+            if (string.IsNullOrEmpty(txt.Text))
                 return;
-            if (!Versioned.IsNumeric(obj.Text))
+            if (!Versioned.IsNumeric(txt.Text))
                 return;
-            float value = Conversions.ToSingle(obj.Text);
+            float value = Conversions.ToSingle(txt.Text);
 
             CollisionMesh mesh = m_HOD.CollisionMeshes[cstCM.SelectedIndex];
             if (ReferenceEquals(sender, txtCMCX))
@@ -392,8 +390,7 @@ namespace AlvoVex
 
         private void txtCM_Validated(object sender, EventArgs e)
         {
-            TextBox objTxt = (TextBox)sender;
-            ErrorProvider.SetError(objTxt, "");
+            ErrorProvider.SetError((TextBox)sender, "");
         }
     }
 }

@@ -22,7 +22,6 @@ namespace AlvoVex
             for (int matIDx = 0; matIDx <= matCnt; matIDx++)
                 mats.Add(m_HOD.Materials[matIDx].ToString());
 
-            mats = null;
 
             // The texture combo lists the model's textures; a parameter's TextureIndex is the
             // combo's index.
@@ -32,7 +31,6 @@ namespace AlvoVex
             for (int texIDx = 0; texIDx <= texCnt; texIDx++)
                 texs.Add(m_HOD.Textures[texIDx].ToString());
 
-            texs = null;
 
             lstMaterials_SelectedIndexChanged(null, EventArgs.Empty);
         }

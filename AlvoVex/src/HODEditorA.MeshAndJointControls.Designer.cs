@@ -162,7 +162,7 @@ namespace AlvoVex
             get { return _cmdUIMeshesExport; }
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set {
-                global::System.EventHandler value_cmdUIMeshesExport_Click = new global::System.EventHandler(this.cstUIMeshesExport_Click);
+                global::System.EventHandler value_cmdUIMeshesExport_Click = new global::System.EventHandler(this.cmdUIMeshesExport_Click);
                 if (_cmdUIMeshesExport != null)
                 {
                     _cmdUIMeshesExport.Click -= value_cmdUIMeshesExport_Click;

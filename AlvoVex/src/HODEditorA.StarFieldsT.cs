@@ -23,12 +23,12 @@ namespace AlvoVex
         {
             // Inserts a zeroed star above the current row, or at the end when there is none. The
             // model is updated through RowsAdded.
-            Star newrow = default(Star);
+            Star newStar = default(Star);
             if (cstStarFieldsT.SelectedIndex == -1)
                 return;
 
             DataGridViewRow R = new DataGridViewRow();
-            R.SetValues(newrow.Position.X, newrow.Position.Y, newrow.Position.Z, newrow.Size, newrow.Colour.Red, newrow.Colour.Green, newrow.Colour.Blue, newrow.Colour.Alpha);
+            R.SetValues(newStar.Position.X, newStar.Position.Y, newStar.Position.Z, newStar.Size, newStar.Colour.Red, newStar.Colour.Green, newStar.Colour.Blue, newStar.Colour.Alpha);
             if (dgvStarFieldsT.CurrentRow == null)
                 dgvStarFieldsT.Rows.Add(R);
             else
@@ -107,7 +107,7 @@ namespace AlvoVex
                 return;
             if (!Versioned.IsNumeric(newtext))
                 return;
-            float snewtext = Conversions.ToSingle(newtext);
+            float value = Conversions.ToSingle(newtext);
 
             // Colour edits keep the other channels, alpha included.
             Star S = m_HOD.StarFieldsT[cstStarFieldsT.SelectedIndex][e.RowIndex];
@@ -115,28 +115,28 @@ namespace AlvoVex
             switch (e.ColumnIndex)
             {
                 case 0:
-                    S.Position = new Vector3(snewtext, S.Position.Y, S.Position.Z);
+                    S.Position = new Vector3(value, S.Position.Y, S.Position.Z);
                     break;
                 case 1:
-                    S.Position = new Vector3(S.Position.X, snewtext, S.Position.Z);
+                    S.Position = new Vector3(S.Position.X, value, S.Position.Z);
                     break;
                 case 2:
-                    S.Position = new Vector3(S.Position.X, S.Position.Y, snewtext);
+                    S.Position = new Vector3(S.Position.X, S.Position.Y, value);
                     break;
                 case 3:
-                    S.Size = snewtext;
+                    S.Size = value;
                     break;
                 case 4:
-                    S.Colour = new ColorValue(snewtext, C.Green, C.Blue, C.Alpha);
+                    S.Colour = new ColorValue(value, C.Green, C.Blue, C.Alpha);
                     break;
                 case 5:
-                    S.Colour = new ColorValue(C.Red, snewtext, C.Blue, C.Alpha);
+                    S.Colour = new ColorValue(C.Red, value, C.Blue, C.Alpha);
                     break;
                 case 6:
-                    S.Colour = new ColorValue(C.Red, C.Green, snewtext, C.Alpha);
+                    S.Colour = new ColorValue(C.Red, C.Green, value, C.Alpha);
                     break;
                 case 7:
-                    S.Colour = new ColorValue(C.Red, C.Green, C.Blue, snewtext);
+                    S.Colour = new ColorValue(C.Red, C.Green, C.Blue, value);
                     break;
                 default:
                     Debug.Assert(false, "Error in UI.");

@@ -215,7 +215,7 @@ namespace AlvoVex
         {
             if (dgvStarFieldsT.Tag == dgvStarFieldsT)
                 return;
-            for (int i = e.RowCount - 1; i >= 0; i += -1)
+            for (int i = e.RowCount - 1; i >= 0; i--)
                 m_HOD.StarFieldsT[cstStarFieldsT.SelectedIndex].Remove(e.RowIndex + i);
         }
     }
